@@ -1,0 +1,13 @@
+namespace DOP4
+{
+	/// <summary>
+	/// Progress of a pending Profibus write.
+	/// </summary>
+	public enum ProfiCommandState
+	{
+		None,
+		IdleRequest,
+		WriteRequest,
+		WriteSent
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixvotix.PlotLab.Native.SLScope
+{
+/// <summary>
+/// Base for a zoom change handler; subclasses implement Delegate, and mOwner keeps the owner for
+/// them.
+/// </summary>
+public abstract class _ZoomChangedEventBase_ : IDisposable
+{
+	protected	Object	mOwner;
+
+	protected unsafe _CALLBACK_ZoomChangedEvent_*	_m_Dispatcher;
+
+	public abstract void Delegate(System.Int32 P1, System.Int32 P2, Ixvotix.PlotLab.Native.RealRanges P3);
+
+	public _ZoomChangedEventBase_(Object aOwner)
+	{
+		mOwner = aOwner;
+	}
+
+ 	private unsafe void _m_Free_()
+	{
+	   	_CALLBACK_ZoomChangedEvent_* lPtr;
+		  {
+		   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr = _m_Dispatcher);
+		   	if (tmp_cs_1 != null)
+			{
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr);
+			}
+		}
+	}
+
+	public unsafe void ClearReff(System.Int32 aHandle, System.String aEventName)
+	{
+		// Unhook the event on the control before the dispatcher is freed; a zero handle skips only
+		// the unhook.
+		if (aHandle != 0)
+		{
+			Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
+		}
+		_CALLBACK_ZoomChangedEvent_* lPtr_;
+		  {
+		   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
+		   	if (tmp_cs_1 != null)
+			{
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+			}
+		}
+		// Reset so repeated clearing frees the dispatcher once.
+		_m_Dispatcher = null;
+	}
+
+   	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean aDispose)
+	{
+	   	if (aDispose)
+		  {
+		   	_CALLBACK_ZoomChangedEvent_* lPtr_;
+			  {
+			   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
+			   	if (tmp_cs_1 != null)
+				{
+					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+				}
+			}
+			// Same reset as in ClearReff, so Dispose after ClearReff frees nothing twice.
+			_m_Dispatcher = null;
+		}
+	}
+
+	#region Destructor
+
+		public void Dispose()
+		{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+		}
+		 
+	#endregion
+}
+}
