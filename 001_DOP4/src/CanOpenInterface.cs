@@ -1055,13 +1055,13 @@ namespace DOP4
 
         private void CanOpenReadThreadFunc()
         {
-            UInt32 iBuffer;
+            UInt64 iBuffer;
 
             // Get AutoResetEvent set when CAN-bus message is received
-            iBuffer = Convert.ToUInt32(m_CanOpenReceiveEvent.SafeWaitHandle.DangerousGetHandle().ToInt32());
+            iBuffer = Convert.ToUInt64(m_CanOpenReceiveEvent.SafeWaitHandle.DangerousGetHandle().ToInt64());
             // The driver signals this AutoResetEvent whenever frames arrive. Registering it is
             // what lets the wait below wake without polling.
-            TPCANStatus result = PCANBasic.SetValue(m_PCAN_UsbBusPort, TPCANParameter.PCAN_RECEIVE_EVENT, ref iBuffer, sizeof(UInt32));
+            TPCANStatus result = PCANBasic.SetValue(m_PCAN_UsbBusPort, TPCANParameter.PCAN_RECEIVE_EVENT, ref iBuffer, sizeof(UInt64));
             if (result != TPCANStatus.PCAN_ERROR_OK)
             {
                 MsgBox.Show("Got an error");

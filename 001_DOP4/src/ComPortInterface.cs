@@ -116,8 +116,8 @@ namespace DOP4
         private NetOrGros m_TempNetOrGros;
         
         /// <summary>
-        /// Both hardware kinds get the poll timer. SetupCOMDataPollTimer is called only here, so a
-        /// timer disposed by ClosePort is never recreated.
+        /// Both hardware kinds get the poll timer. OpenPort sets it up again after ClosePort
+        /// disposed it.
         /// </summary>
         public ComPortInterface(PortInfo portinfo)
         {
@@ -232,6 +232,8 @@ namespace DOP4
         /// </summary>
         public DeviceResult OpenPort()
         {
+            if (m_COMDataPollTimer == null)
+                SetupCOMDataPollTimer();
             if (m_Portinfo.hardwareType == HardwareType.ComPort)
                 return OpenComPort();
             else 
@@ -342,9 +344,8 @@ namespace DOP4
 
         /// <summary>
         /// Order matters. CL is sent while the port is still open, then a 100 ms pause lets it go
-        /// out. Only then are the timer stopped, the handlers removed and the port closed. The
-        /// timer is disposed and set to null, so a later StartAutoSend on this instance returns
-        /// DeviceAutoSendError.
+        /// out. Only then are the timer stopped and the port closed. The timer is disposed and set
+        /// to null; a later OpenPort sets up a new one. The handlers stay for a reopen.
         /// </summary>
         private DeviceResult CloseComPort()
         {
@@ -366,11 +367,6 @@ namespace DOP4
                         m_COMDataPollTimer = null;
                     }
 
-                    // Removing works with a new delegate instance because delegates compare equal
-                    // by target and method.
-                    m_ComPort.ReceivedEvent -= new SerialReceivedEventHandler(ComPort_DataReceived);
-                    m_ComPort.ErrorEvent    -= new SerialErrorEventHandler   (ComPort_DataError);                  
-                    
                     m_ComPort.Close();
                     return DeviceResult.Ok;
                 }
@@ -1179,7 +1175,7 @@ namespace DOP4
                             switch (m_OutputFormat)
                             {
                                 case 1: //OutputFormat.Tara
-                                    if (m_TempNetOrGros == NetOrGros.Net)
+                                    if (m_TempNetOrGros == NetOrGros.Netto)
                                     {
                                         valueString = packet.Substring(2, m_WeightDigits + 1);
                                     }
@@ -1193,7 +1189,7 @@ namespace DOP4
                                     packetValue.dataStr = "N" + valueString.Insert((valueString.Length - m_DecimalPoint), ".");
                                     break;
                                 case 2: //OutputFormat.TaraplusGross
-                                    if (m_TempNetOrGros == NetOrGros.Net)
+                                    if (m_TempNetOrGros == NetOrGros.Netto)
                                     {
                                         valueString = packet.Substring(1, m_WeightDigits + 2);
                                     }
@@ -1204,7 +1200,7 @@ namespace DOP4
                                     packetValue.dataStr = "N" + valueString;     
                                     break;
                                 case 3:
-                                    if (m_TempNetOrGros == NetOrGros.Net)
+                                    if (m_TempNetOrGros == NetOrGros.Netto)
                                     {
                                         valueString = packet.Substring(2, m_WeightDigits + 2);
                                     }
@@ -1218,7 +1214,7 @@ namespace DOP4
                                 // With 5 weight digits this takes 6 characters from index 1 for
                                 // net, or from index 7 for gross.
                                 default: //OutputFormat.Right;
-                                    if (m_TempNetOrGros == NetOrGros.Net)
+                                    if (m_TempNetOrGros == NetOrGros.Netto)
                                     {
                                         valueString = packet.Substring(1, m_WeightDigits + 1);
                                     }

@@ -37,14 +37,14 @@ namespace DOP4
 				if((CmdInfo.COMCmd != null) && (CmdInfo.COMCmd != ""))
 				{
 					string ReadStr;
-                    if(device.ReadCommandValue(CmdInfo.COMCmd, out ReadStr) == DeviceResult.OK)
+                    if(device.ReadCommandValue(CmdInfo.COMCmd, out ReadStr) == DeviceResult.Ok)
 					{
 						// A reply of "ERR" counts as a failed read and leaves the controls as they
 						// were.
 						if(ReadStr != "ERR")
 						{
 							this.ReadValue = ReadStr;
-							if(this.UsedBox == BoxType.TextBox)
+							if(this.UsedBox == BoxType.TxtBox)
 							{
 								((TextBox)(this.CommandObjectBox)).Enabled = true;
 							}
@@ -74,12 +74,12 @@ namespace DOP4
 				// once is skipped on later updates.
 				if((this.CmdInfo.COMCmd != null) && (this.CmdInfo.COMCmd != "") && this.CommandLabel.Enabled)
 				{	string ReadStr;
-                    if (device.ReadCommandValue(this.CmdInfo.COMCmd, out ReadStr) == DeviceResult.OK)
+                    if (device.ReadCommandValue(this.CmdInfo.COMCmd, out ReadStr) == DeviceResult.Ok)
 					{
 						if(ReadStr != "ERR")
 						{
 							this.ReadValue = ReadStr;
-							if(this.UsedBox == BoxType.TextBox)
+							if(this.UsedBox == BoxType.TxtBox)
 							{
 								((TextBox)(this.CommandObjectBox)).Enabled = true;
 							}
@@ -116,7 +116,7 @@ namespace DOP4
 					// successful write, and a failed write leaves ValueChanged set.
 					if (this.ValueChanged)
 					{
-                        if (device.WriteCommandValue(this.CmdInfo.COMCmd, value) == DeviceResult.OK)
+                        if (device.WriteCommandValue(this.CmdInfo.COMCmd, value) == DeviceResult.Ok)
 						{	// Update 'readvalue'
 							this.ReadValue     = value;
 							this.ValueChanged  = false;
@@ -142,7 +142,7 @@ namespace DOP4
 		{
 			try
 			{
-				if(this.UsedBox == BoxType.TextBox)
+				if(this.UsedBox == BoxType.TxtBox)
 				{
 					((TextBox)(this.CommandObjectBox)).Text = value;
 				}
@@ -163,7 +163,7 @@ namespace DOP4
 		{
 			try
 			{
-				if(this.UsedBox == BoxType.TextBox)
+				if(this.UsedBox == BoxType.TxtBox)
 				{
 					return(((TextBox)(this.CommandObjectBox)).Text);
 				}
@@ -186,7 +186,7 @@ namespace DOP4
 			try
 			{
 				// A lone "-" is the start of a negative number and is accepted without parsing.
-				if((this.UsedBox == BoxType.TextBox) && (((TextBox)(this.CommandObjectBox)).Text != "-"))
+				if((this.UsedBox == BoxType.TxtBox) && (((TextBox)(this.CommandObjectBox)).Text != "-"))
 				{
 					if(asInt)
 					{
@@ -211,7 +211,7 @@ namespace DOP4
 			}
 			catch
 			{
-				if(this.UsedBox == BoxType.TextBox)
+				if(this.UsedBox == BoxType.TxtBox)
 				{
 					// Empty text is still marked OK, so clearing the box does not count as an
 					// error.
@@ -268,7 +268,7 @@ namespace DOP4
 			{
 				if(this.CommandLabel.Enabled && this.Value_Ok)
 				{
-					if (usedBox == BoxType.TextBox)
+					if (usedBox == BoxType.TxtBox)
 					{
 						// The limits are parsed on every call, so limits that are not numeric are
 						// dropped by the catch and Range_Ok keeps its last value.

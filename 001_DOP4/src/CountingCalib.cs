@@ -127,7 +127,7 @@ namespace DOP4
                 DeviceResult device = this.m_Device.ReadCommandValue("GS", out str);
                 // Both checks are needed, since the device can report SUCCESS while the reply text
                 // is "ERR".
-                if ((device == DeviceResult.SUCCESS) && (str != "ERR"))
+                if ((device == DeviceResult.Ok) && (str != "ERR"))
                 {
                     // The reply must be an integer string. Anything else throws and is reported by
                     // the catch below, leaving the previous empty reading in place.
@@ -155,7 +155,7 @@ namespace DOP4
             {
                 string str;
                 DeviceResult device = this.m_Device.ReadCommandValue("GS", out str);
-                if ((device == DeviceResult.SUCCESS) && (str != "ERR"))
+                if ((device == DeviceResult.Ok) && (str != "ERR"))
                 {
                     int num = int.Parse(str);
                     // The subtraction uses the empty reading from the zero step, which must run

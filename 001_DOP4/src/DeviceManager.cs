@@ -205,7 +205,7 @@ namespace DOP4
                     if (deviceInterface != null)
                     {
                         m_Parent.m_OpenPortWorkerResult = deviceInterface.OpenPort();
-                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.DeviceCreated)
+                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.Ok)
                         {
                             switch (portinfo.hardwareType) 
                             {
@@ -240,7 +240,7 @@ namespace DOP4
 
                         // The result is read again here because the background worker may have
                         // replaced the first OpenPort result.
-                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.DeviceCreated)
+                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.Ok)
                         {
                             device = null;
                             return m_Parent.m_OpenPortWorkerResult;
@@ -313,7 +313,7 @@ namespace DOP4
                     if (deviceInterface != null)
                     {
                         m_Parent.m_OpenPortWorkerResult = deviceInterface.OpenPort();
-                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.DeviceCreated)
+                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.Ok)
                         {
                             switch (portinfo.hardwareType)
                             {
@@ -392,7 +392,7 @@ namespace DOP4
                                 break;
                             }
                         }
-                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.DeviceCreated)
+                        if (m_Parent.m_OpenPortWorkerResult != DeviceResult.Ok)
                         {
                             device = null;
                             return m_Parent.m_OpenPortWorkerResult;

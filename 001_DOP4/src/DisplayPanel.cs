@@ -174,7 +174,7 @@ namespace DOP4
                 string cmdResponseString;
                 DeviceResult rc = m_Device.ReadCommandValue(cmdStr, out cmdResponseString);
                 // A failed read and the literal reply "ERR" both show ERROR.
-                if (rc == DeviceResult.SUCCESS && cmdResponseString != "ERR")
+                if (rc == DeviceResult.Ok && cmdResponseString != "ERR")
                 {
                     float fValue;
                     if (float.TryParse(cmdResponseString, out fValue))

@@ -27,7 +27,7 @@ namespace DOP4
         string FLValueString;
         // FL is read first because it is the only value whose failure aborts; FM and UR results
         // are not checked and may hold whatever the device returned.
-        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceReadCommands.Ok)
+        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceResult.Ok)
         {
           MsgBox.Show("Communication error!\r\nPlease retry.");
           return;
@@ -113,7 +113,7 @@ namespace DOP4
             }
         string FMValueString;
         string FLValueString;
-        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceReadCommands.Ok)
+        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceResult.Ok)
         {
           MsgBox.Show("Communication error!\r\nPlease retry.");
           return;
@@ -266,7 +266,7 @@ namespace DOP4
         string checkWeigherStatusNettoBuffer;
         // MT is read twice; only the second result decides whether to abort.
         m_Device.ReadCommandValue("MT", out checkWeigherStatusNettoBuffer);
-        if (m_Device.ReadCommandValue("MT", out checkWeigherStatusNettoBuffer) != DeviceReadCommands.Ok)
+        if (m_Device.ReadCommandValue("MT", out checkWeigherStatusNettoBuffer) != DeviceResult.Ok)
         {
           MsgBox.Show("Communication error!\r\nPlease retry.");
           return;
@@ -322,7 +322,7 @@ namespace DOP4
             }
         string FMValueString;
         string FLValueString;
-        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceReadCommands.Ok)
+        if (m_Device.ReadCommandValue("FL", out FLValueString) != DeviceResult.Ok)
         {
           MsgBox.Show("Communication error!\r\nPlease retry.");
           return;

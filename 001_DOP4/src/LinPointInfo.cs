@@ -52,7 +52,7 @@ namespace DOP4
             {
                 string ReadStr;
 
-                if (device.ReadCommandValue("LN", this.LinPointStr, out ReadStr) == DeviceResult.OK)
+                if (device.ReadCommandValue("LN", this.LinPointStr, out ReadStr) == DeviceResult.Ok)
                 {
                     // Reads a fixed 17-character reply. Any other length disables the point.
                     if (ReadStr.Count() == 17) //pos 1 = '-', pos 2-8 = d1v1, pos 9=' ', pos 10-16=d2v2

@@ -55,7 +55,7 @@ namespace DOP4
                 m_ConfigurationInfo.channelDeviceIndex = new int[] { 0, 0, 0, 0 };
             }
 
-            if (m_ConfigurationInfo.toolTipsState != ToolTipsStateType.Off)
+            if (m_ConfigurationInfo.toolTipsState != ToolTipsState.None)
             {
                 ToolTipInfoList.LoadToolTipInfoList(m_ConfigurationInfo);
             }
@@ -258,7 +258,7 @@ namespace DOP4
             ScopeChannelMarker currentSacleMarkerChannel;
             ((System.Collections.CollectionBase)ScopeControl.Channels[e.ChannelIndex].DrawMarkers).Clear();
 
-            foreach (double currentValue in e.ChannelData)
+            foreach (double currentValue in e.ChannelDataArray)
             {
                 currentValue2 = (double)currentValue;
                 if (currentMaxValue < currentValue2)
@@ -826,7 +826,7 @@ namespace DOP4
                 }
                 else
                 {
-                    NetorGross = NetOrGros.Gros;
+                    NetorGross = NetOrGros.Gross;
                 }
                 checkChannelHandler.StopAuto();
                 checkChannelHandler.StopDevice(true);

@@ -62,7 +62,7 @@ namespace DOP4
                     // kept the same in the filter and motion dialogs.
                     m_ScopeEnabledCheckBoxes[channelHandler.ZeroIndexedChannelNumber()].Checked = true;
                     StartStopStream(channelHandler, StartStop.Stop);
-                    form = new SpView(channelHandler, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Net : NetOrGros.Gros);
+                    form = new SpView(channelHandler, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Netto : NetOrGros.Gross);
                     form.ShowDialog();
                     StartStopStream(channelHandler, StartStop.Start);
                 }
@@ -120,7 +120,7 @@ namespace DOP4
         public void DisplayPanel_Closing(ChannelHandler channelHandler, int channelIndex)
         {
             try {
-                NetOrGros nog = NettoRadioButton.Checked ? NetOrGros.Net : NetOrGros.Gros;
+                NetOrGros nog = NettoRadioButton.Checked ? NetOrGros.Netto : NetOrGros.Gross;
                 // The slot is cleared before the checks below, so this panel no longer counts as
                 // open.
                 m_DisplayPanels[channelIndex] = null;
@@ -217,7 +217,7 @@ namespace DOP4
         {
             try
             {
-                NetOrGros nog = NettoRadioButton.Checked ? NetOrGros.Net : NetOrGros.Gros;
+                NetOrGros nog = NettoRadioButton.Checked ? NetOrGros.Netto : NetOrGros.Gross;
                 m_CountingItemsPanels[channelIndex] = null;
                 DeviceSelectorButton.Focus();
 
@@ -312,7 +312,7 @@ namespace DOP4
                 recordedScopeData.dateAndTime = null;
                 m_ScopeEnabledCheckBoxes[channelHandler.ZeroIndexedChannelNumber()].Checked = true;
                 StartStopStream(channelHandler, StartStop.Stop);
-                form = new FilterAnalyzer(channelHandler, recordedScopeData, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Net : NetOrGros.Gros, 0.0, 0.0);
+                form = new FilterAnalyzer(channelHandler, recordedScopeData, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Netto : NetOrGros.Gross, 0.0, 0.0);
                 form.ShowDialog();
                 // Fields are reloaded from the configuration buffer after the dialog closes, and
                 // the stream is restarted only after that.
@@ -347,7 +347,7 @@ namespace DOP4
                 }
                 foreach (ChannelHandler ch in m_Channels)
                     StartStopStream(ch, StartStop.Stop);
-                form = new Add4View(m_Channels, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Net : NetOrGros.Gros);
+                form = new Add4View(m_Channels, ConfigurationData.samplePageLengthIndex, NettoRadioButton.Checked ? NetOrGros.Netto : NetOrGros.Gross);
                 form.ShowDialog();
                 InitFieldsFromConfigurationDataBuffer();
                 // Each channel's output is pointed back at the main form's text boxes, with null
@@ -443,7 +443,7 @@ namespace DOP4
                         {
                             // Over a network connection only the listed names get the filter
                             // analyzer, and motion is never offered.
-                            if (channelHandler.ChannelDevice().GetPortInfo().hardwareType == HardwareType.NetworkConnection)
+                            if (channelHandler.ChannelDevice().GetPortInfo().hardwareType == HardwareType.LanBus)
                             {
                                 m_DialogSelectPopUp.FilterAnalyzerButton.Enabled = channelHandler.ChannelDevice().GetDeviceName() == "LDU179" || channelHandler.ChannelDevice().GetDeviceName() == "LDU178" || channelHandler.ChannelDevice().GetDeviceName() == "LDU181" || channelHandler.ChannelDevice().GetDeviceName() == "LDM64" || channelHandler.ChannelDevice().GetDeviceName() == "LDB151";
                             }

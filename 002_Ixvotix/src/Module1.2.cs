@@ -30,7 +30,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int FindScopeYAxesCollectionFunction(sbyte *function_name)
     {
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLScopeYAxis.TLPCompRegisterClass__ *RegisterScopeYAxisClass(Ixvotix.PlotLab.Native.Call.TSLScopeYAxis.TLPCompRegisterClass__ *r)
@@ -52,7 +52,7 @@ internal partial class Module1
     internal unsafe static int FindScopeYAxisFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindBasicScopeYAxisFunction(function_name));
     }
@@ -76,9 +76,9 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
       return (FindTrackingOptionalAxisFunction(function_name));
     }
@@ -101,7 +101,7 @@ internal partial class Module1
     internal unsafe static int FindDisplayXAxisFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindBasicDisplayXAxisFunction(function_name));
     }
@@ -119,7 +119,7 @@ internal partial class Module1
     
     internal unsafe static int FindScopeMaxSampleFunction(sbyte *function_name)
     {
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLScopeXAxisUnitScale.TLPCompRegisterClass__ *RegisterScopeXAxisUnitScaleClass(Ixvotix.PlotLab.Native.Call.TSLScopeXAxisUnitScale.TLPCompRegisterClass__ *r)
@@ -135,7 +135,7 @@ internal partial class Module1
     
     internal unsafe static int FindScopeXAxisUnitScaleFunction(sbyte *function_name)
     {
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLBasicDisplayZoom.TLPCompRegisterClass__ *RegisterBasicDisplayZoomClass(Ixvotix.PlotLab.Native.Call.TSLBasicDisplayZoom.TLPCompRegisterClass__ *r)
@@ -155,9 +155,9 @@ internal partial class Module1
     internal unsafe static int FindBasicDisplayZoomFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDisplayAxisZoom.TLPCompRegisterClass__ *RegisterDisplayAxisZoomClass(Ixvotix.PlotLab.Native.Call.TSLDisplayAxisZoom.TLPCompRegisterClass__ *r)
@@ -175,11 +175,11 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLBasicScopeXAxis.TLPCompRegisterClass__ *RegisterBasicScopeXAxisClass(Ixvotix.PlotLab.Native.Call.TSLBasicScopeXAxis.TLPCompRegisterClass__ *r)
@@ -201,9 +201,9 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
       return (FindBasicDisplayXAxisFunction(function_name));
     }
@@ -226,7 +226,7 @@ internal partial class Module1
     internal unsafe static int FindAdditionalScopeXAxisFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindBasicScopeXAxisFunction(function_name));
     }
@@ -244,7 +244,7 @@ internal partial class Module1
     
     internal unsafe static int FindScopeXAxesCollectionItemFunction(sbyte *function_name)
     {
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLScopeXAxesCollection.TLPCompRegisterClass__ *RegisterScopeXAxesCollectionClass(Ixvotix.PlotLab.Native.Call.TSLScopeXAxesCollection.TLPCompRegisterClass__ *r)
@@ -260,7 +260,7 @@ internal partial class Module1
     
     internal unsafe static int FindScopeXAxesCollectionFunction(sbyte *function_name)
     {
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLScopeXAxis.TLPCompRegisterClass__ *RegisterScopeXAxisClass(Ixvotix.PlotLab.Native.Call.TSLScopeXAxis.TLPCompRegisterClass__ *r)
@@ -277,7 +277,7 @@ internal partial class Module1
     internal unsafe static int FindScopeXAxisFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindBasicScopeXAxisFunction(function_name));
     }
@@ -299,7 +299,7 @@ internal partial class Module1
     internal unsafe static int FindScopeChannelsFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (LookupDisplayChannelsFunction(function_name));
     }
@@ -321,7 +321,7 @@ internal partial class Module1
     internal unsafe static int FindDataDisplayFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (bph(function_name));
     }
@@ -341,11 +341,11 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDisplayItemHighlighting.TLPCompRegisterClass__ *RegisterDisplayItemHighlightingClass(Ixvotix.PlotLab.Native.Call.TSLDisplayItemHighlighting.TLPCompRegisterClass__ *r)
@@ -362,9 +362,9 @@ internal partial class Module1
     internal unsafe static int FindDisplayItemHighlightingFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLChannelItemHighlighting.TLPCompRegisterClass__ *RegisterChannelItemHighlightingClass(Ixvotix.PlotLab.Native.Call.TSLChannelItemHighlighting.TLPCompRegisterClass__ *r)
@@ -382,11 +382,11 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDisplayHighlighting.TLPCompRegisterClass__ *RegisterDisplayHighlightingClass(Ixvotix.PlotLab.Native.Call.TSLDisplayHighlighting.TLPCompRegisterClass__ *r)
@@ -403,9 +403,9 @@ internal partial class Module1
     internal unsafe static int FindDisplayHighlightingFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDisplayZoom.TLPCompRegisterClass__ *RegisterDisplayZoomClass(Ixvotix.PlotLab.Native.Call.TSLDisplayZoom.TLPCompRegisterClass__ *r)
@@ -423,11 +423,11 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDisplayTrails.TLPCompRegisterClass__ *RegisterDisplayTrailsClass(Ixvotix.PlotLab.Native.Call.TSLDisplayTrails.TLPCompRegisterClass__ *r)
@@ -444,9 +444,9 @@ internal partial class Module1
     internal unsafe static int FindDisplayTrailsFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      return (Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name));
+      return (Vcl.Native.Access.VCL_GetFunction(ajd(), function_name));
     }
     
     internal unsafe static Ixvotix.PlotLab.Native.Call.TSLDataChart.TLPCompRegisterClass__ *RegisterDataChartClass(Ixvotix.PlotLab.Native.Call.TSLDataChart.TLPCompRegisterClass__ *r)
@@ -468,9 +468,9 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
       return (bph(function_name));
     }
@@ -492,7 +492,7 @@ internal partial class Module1
     internal unsafe static int FindScopeFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindDataChartFunction(function_name));
     }
@@ -512,9 +512,9 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
       return (FindDataChartFunction(function_name));
     }
@@ -534,9 +534,9 @@ internal partial class Module1
     {
       int r;
       int s;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
-      if ((s = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((s = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (s);
       return (FindDataChartFunction(function_name));
     }
@@ -559,7 +559,7 @@ internal partial class Module1
     internal unsafe static int FindExternalScopeMatrixLayerFunction(sbyte *function_name)
     {
       int r;
-      if ((r = Vcl.Native.Access.VCL_GetFunction(GetPackageHandle(), function_name)) != 0)
+      if ((r = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name)) != 0)
         return (r);
       return (FindExternalScopeElementFunction(function_name));
     }

@@ -718,7 +718,7 @@ internal partial class Module1
     internal static unsafe int ResolveWaterfallMarkerPositionFunction(sbyte* function_name)
     {
         int result;
-        int methodNum = Vcl.Native.Access.VCL_GetFunction(GetNativeLibrary(), function_name);
+        int methodNum = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if (methodNum != 0)
         {
             return methodNum;
@@ -751,7 +751,7 @@ internal partial class Module1
     internal static unsafe int ResolveWaterfallMarkerFunction(sbyte* function_name)
     {
         int result;
-        int methodNum = Vcl.Native.Access.VCL_GetFunction(GetNativeLibrary(), function_name);
+        int methodNum = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if (methodNum != 0)
         {
             return methodNum;
@@ -781,7 +781,7 @@ internal partial class Module1
     internal static unsafe int ResolveWaterfallMarkersFunction(sbyte* function_name)
     {
         int result;
-        int methodNum = Vcl.Native.Access.VCL_GetFunction(GetNativeLibrary(), function_name);
+        int methodNum = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if (methodNum != 0)
         {
             return methodNum;
@@ -810,6 +810,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int GetWaterfallMarkerGroupLineFunction(sbyte* function_name)
     {
-        return Vcl.Native.Access.VCL_GetFunction(GetNativeLibrary(), function_name);
+        return Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
     }
 }

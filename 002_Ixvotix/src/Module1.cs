@@ -9,7 +9,7 @@ using Ixvotix.SignalLab.VclStruct;
 /// Module1 holds the native declarations and the shared static state. It has no instance members,
 /// and all of its state lives for the lifetime of the process.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
    /// <summary>
    /// FixedAddressValueType gives each of these statics one fixed location for the life of the

@@ -955,7 +955,7 @@ internal partial class Module1
 	/// </summary>
 	internal static void clr(global::System.EventHandler handler)
 	{
-		global::b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		global::CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
@@ -1041,7 +1041,7 @@ internal partial class Module1
 	{
 		// Registers the failure message before cms is attached to the unload events.
 		global::Module1.cmz((global::tb *)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-		global::b.ModuleUninitializer._ModuleUninitializer.AddHandler(new global::System.EventHandler(global::Module1.cms));
+		global::CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(new global::System.EventHandler(global::Module1.cms));
 	}
 
 	[SecurityCritical]

@@ -14,7 +14,7 @@ namespace Ixvotix.PlotLab
     public enum DisplayNavigateMode { Zoom, Pan }
     public enum DisplayZoomMode { Both, XAxis, YAxis }
     public enum MajorTicksMode { Auto, Custom, Override }
-    public enum MaxAxisMode { Value, Offset }			
+    public enum MaxAxisMode { Value, Offset, ResetMinimum }			
 	public enum PrecisionMode { General, Scientific }
 	public enum ScaleMode { Linear, Logarithmic, LogDecascale }
 	public enum ScopeChannelLinkMode { Zone, Bar }

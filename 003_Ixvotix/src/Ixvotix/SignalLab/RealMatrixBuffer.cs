@@ -36,7 +36,7 @@ namespace Ixvotix.SignalLab
         {
             if( other != this )
             {
-				NativeModule.GenericBufferAssign( (TSLVCSimpleGenericBuffer*)pPasBuffer, (TSLVCSimpleGenericBuffer*)other.pPasBuffer );
+				Module1.bax( (TSLVCSimpleGenericBuffer*)pPasBuffer, (TSLVCSimpleGenericBuffer*)other.pPasBuffer );
                 PopulateCahces();
             }
         }

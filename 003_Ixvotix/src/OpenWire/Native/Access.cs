@@ -6,12 +6,12 @@ namespace OpenWire.Native
 	{
 		public static int VCL_GetDispatcherPinCount( int Dispatcher )
 		{
-			return mod_VCL_OpenWire_Access.Module1.VCL_GetDispatcherPinCount( Dispatcher ); 
+			return Module1.VCL_GetDispatcherPinCount( Dispatcher ); 
 		}
 
 		public static string VCL_GetDispatcherName( int Dispatcher )
 		{
-			int AName = mod_VCL_OpenWire_Access.Module1.VCL_GetDispatcherName( Dispatcher );
+			int AName = Module1.VCL_GetDispatcherName( Dispatcher );
 			// Zero means no name. An empty string is returned without any native string to free.
 			if( AName == 0 )
 				return ( "" );
@@ -21,8 +21,8 @@ namespace OpenWire.Native
 			{
 				// The native text is copied into a managed string before the native string is
 				// destroyed.
-				AResult = new string( mod_VCL_OpenWire_Access.Module1.VCL_GetAnsiCString( AName ));
-				mod_VCL_OpenWire_Access.Module1.VCL_DestroyAnsiString( AName ); 
+				AResult = new string( Module1.VCL_GetAnsiCString( AName ));
+				Module1.VCL_DestroyAnsiString( AName ); 
 			}
 			return AResult;
 		}
@@ -30,12 +30,12 @@ namespace OpenWire.Native
 
 		public static int VCL_GetDispatcherCount()
 		{
-			return mod_VCL_OpenWire_Access.Module1.VCL_GetDispatcherCount();
+			return Module1.VCL_GetDispatcherCount();
 		}
 
 		public static int VCL_GetDispatcher( int DispatcherIndex )
 		{
-			return mod_VCL_OpenWire_Access.Module1.VCL_GetDispatcher( DispatcherIndex );
+			return Module1.VCL_GetDispatcher( DispatcherIndex );
 		}
 	}
 }

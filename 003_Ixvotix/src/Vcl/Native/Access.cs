@@ -17,7 +17,7 @@ namespace Vcl.Native
     /// Static bridge to the native library. Every handle is a 32-bit integer through the
     /// AccessAdapter alias, and most members simply forward to Module1.
     /// </summary>
-    public class Access
+    public partial class Access
     {
 		public static void VCL_BeginLoading(AccessAdapter Object){ Module1.VCL_BeginLoading( Object ); }
 		/// <summary>
@@ -337,7 +337,7 @@ namespace Vcl.Native
 		// Library Imports
         public static unsafe AccessAdapter VCL_LoadLibrary( sbyte* LibraryFileName )
         {
-            return Module1.VCL_LoadLibrary( LibraryFileName);
+            return (int)Module1.VCL_LoadLibrary( LibraryFileName);
         }
 
 
@@ -530,12 +530,12 @@ namespace Vcl.Native
         // Application Functions
         public static unsafe AccessAdapter VCL_GetApplicationHandle()
         {
-            return Module1.VCL_GetApplicationHandle();
+            return (int)Module1.VCL_GetApplicationHandle();
         }
 
         public static unsafe void VCL_SetApplicationHandle( AccessAdapter ApplicationHandle)
         {
-            Module1.VCL_SetApplicationHandle( ApplicationHandle );
+            Module1.VCL_SetApplicationHandle( (HWND__*)ApplicationHandle );
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Ixvotix.SignalLab.Native
     {
         public static void _LoagVCLLibrary_()
         {
-            NativeModule.LoadVCLRTLLibrary();
+            Module1.bbb();
         }
 
         public static unsafe void SendData( int Instance, BlockBuffer OutBuffer )

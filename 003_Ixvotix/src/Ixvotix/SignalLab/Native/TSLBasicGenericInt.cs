@@ -59,8 +59,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( d != null )
 			{
 				var p = d;
-				_destroy_CbDispatcher( p );
-				NativeMethods.delete( p );
+				Module1.cak( p );
+				Module1.delete( p );
 			}
 		}
 
@@ -78,8 +78,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( d != null )
 			{
 				var p = d;
-				_destroy_CbDispatcher( p );
-				NativeMethods.delete( p );
+				Module1.cak( p );
+				Module1.delete( p );
 			}
 
 			_m_Dispatcher = null;
@@ -96,8 +96,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 				if( d != null )
 				{
 					var p = d;
-					_destroy_CbDispatcher( p );
-					NativeMethods.delete( p );
+					Module1.cak( p );
+					Module1.delete( p );
 				}
 			}
 		}
@@ -129,8 +129,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( d != null )
 			{
 				var p = d;
-				_destroy_CbDispatcher1( p );
-				NativeMethods.delete( p );
+				Module1.cao( p );
+				Module1.delete( p );
 			}
 		}
 
@@ -146,8 +146,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( d != null )
 			{
 				var p = d;
-				_destroy_CbDispatcher1( p );
-				NativeMethods.delete( p );
+				Module1.cao( p );
+				Module1.delete( p );
 			}
 
 			_m_Dispatcher = null;
@@ -161,8 +161,8 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 				if( d != null )
 				{
 					var p = d;
-					_destroy_CbDispatcher1( p );
-					NativeMethods.delete( p );
+					Module1.cao( p );
+					Module1.delete( p );
 				}
 			}
 		}

@@ -7,7 +7,7 @@ namespace Ixvotix.SignalLab.Native
     /// </summary>
     public class TVLBasicBitmap
     {
-		public static int _LoagVCLLibrary_() { return NativeModule.LoadVclLibrary(); }
+		public static int _LoagVCLLibrary_() { return Module1.bba(); }
 		public static void Resize( int Instance, int AWidth, int AHeight ) { NativeModule.BasicBitmap_Resize(Instance, AWidth, AHeight); }
 		public static void SetSize( int Instance, int AWidth, int AHeight ) { NativeModule.BasicBitmap_SetSize(Instance, AWidth, AHeight); }
 		/// <summary>

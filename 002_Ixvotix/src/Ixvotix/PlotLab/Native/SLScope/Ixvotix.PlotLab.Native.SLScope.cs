@@ -368,7 +368,7 @@ namespace Ixvotix.PlotLab.Native
 
 		public static void Clear( int Instance )
 		{
-			Module1.TSLScopeMarkerGroup_Clear(Instance);
+			Module1.bkq(Instance);
 		}
 	}
 
@@ -405,22 +405,22 @@ namespace Ixvotix.PlotLab.Native
 
 		public static int GetYAxisIndex( int Instance )
 		{
-			return Module1.TSLOptionalAxesDisplayCollectionItem_GetYAxisIndex(Instance);
+			return Module1.bkr(Instance);
 		}
 
 		public static void SetYAxisIndex( int Instance, int AValue )
 		{
-			Module1.TSLOptionalAxesDisplayCollectionItem_SetYAxisIndex(Instance, AValue);
+			Module1.bks(Instance, AValue);
 		}
 
 		public static int GetXAxisIndex( int Instance )
 		{
-			return Module1.TSLOptionalAxesDisplayCollectionItem_GetXAxisIndex(Instance);
+			return Module1.bkt(Instance);
 		}
 
 		public static void SetXAxisIndex( int Instance, int AValue )
 		{
-			Module1.TSLOptionalAxesDisplayCollectionItem_SetXAxisIndex(Instance, AValue);
+			Module1.bku(Instance, AValue);
 		}
 	}
 
@@ -443,7 +443,7 @@ namespace Ixvotix.PlotLab.Native
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool GetVC_IsDynamic( int Instance )
 		{
-			return Module1.TSLBasicDisplayZone_GetVC_IsDynamic(Instance);
+			return Module1.bkv(Instance);
 		}
 	}
 
@@ -507,12 +507,12 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static void SetGroupIndex( int Instance, int AValue )
 		{
-			Module1.TSLScopeChannelMarker_SetGroupIndex(Instance, AValue);
+			Module1.bkw(Instance, AValue);
 		}
 
 		public static int GetGroupIndex( int Instance )
 		{
-			return Module1.TSLScopeChannelMarker_GetGroupIndex(Instance);
+			return Module1.bkx(Instance);
 		}
 	}
 
@@ -527,12 +527,12 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static int AddMarkerAt( int Instance, int AMarkerGroupIndex, int XValue )
 		{
-			return Module1.TSLScopeChannelMarkers_AddMarkerAt(Instance, AMarkerGroupIndex, XValue);
+			return Module1.bky(Instance, AMarkerGroupIndex, XValue);
 		}
 
 		public static int AddMarkerAtCurrentPos( int Instance, int AMarkerGroupIndex )
 		{
-			return Module1.TSLScopeChannelMarkers_AddMarkerAtCurrentPos(Instance, AMarkerGroupIndex);
+			return Module1.bkz(Instance, AMarkerGroupIndex);
 		}
 	}
 
@@ -551,12 +551,12 @@ namespace Ixvotix.PlotLab.Native
 
 		public static void SetChannelIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayElementChannelLink_SetChannelIndex(Instance, AValue);
+			Module1.bla(Instance, AValue);
 		}
 
 		public static int GetChannelIndex( int Instance )
 		{
-			return Module1.TSLDisplayElementChannelLink_GetChannelIndex(Instance);
+			return Module1.blb(Instance);
 		}
 	}
 
@@ -634,7 +634,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static int GetSize( int Instance )
 		{
-			return Module1.TSLDisplayZoneChannelLinkData_GetSize(Instance);
+			return Module1.blc(Instance);
 		}
 
 		/// <summary>
@@ -643,12 +643,12 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static void GetDataIndexes( int Instance, uint* AIndexes )
 		{
-			Module1.TSLDisplayZoneChannelLinkData_GetDataIndexes(Instance, AIndexes);
+			Module1.bld(Instance, AIndexes);
 		}
 
 		public static int GetDrawSize( int Instance )
 		{
-			return Module1.TSLDisplayZoneChannelLinkData_GetDrawSize(Instance);
+			return Module1.ble(Instance);
 		}
 
 		/// <summary>
@@ -657,7 +657,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static void GetDrawDataIndexes( int Instance, uint* AIndexes )
 		{
-			Module1.TSLDisplayZoneChannelLinkData_GetDrawDataIndexes(Instance, AIndexes);
+			Module1.blf(Instance, AIndexes);
 		}
 	}
 
@@ -669,7 +669,7 @@ namespace Ixvotix.PlotLab.Native
 
 		public static int GetVC_Data( int Instance )
 		{
-			return Module1.TSLDisplayZoneChannelLink_GetVC_Data(Instance);
+			return Module1.blg(Instance);
 		}
 	}
 
@@ -712,22 +712,22 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static double GetY( int Instance )
 		{
-			return Module1.TSLDisplayCursorPosition_GetY(Instance);
+			return Module1.blh(Instance);
 		}
 
 		public static void SetY( int Instance, double AValue )
 		{
-			Module1.TSLDisplayCursorPosition_SetY(Instance, AValue);
+			Module1.bli(Instance, AValue);
 		}
 
 		public static double GetX( int Instance )
 		{
-			return Module1.TSLDisplayCursorPosition_GetX(Instance);
+			return Module1.blj(Instance);
 		}
 
 		public static void SetX( int Instance, double AValue )
 		{
-			Module1.TSLDisplayCursorPosition_SetX(Instance, AValue);
+			Module1.blk(Instance, AValue);
 		}
 	}
 
@@ -743,28 +743,28 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static int GetEndCursorIndex( int Instance )
 		{
-			return Module1.TSLDisplayCursorLink_GetEndCursorIndex(Instance);
+			return Module1.bll(Instance);
 		}
 
 		public static void SetEndCursorIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayCursorLink_SetEndCursorIndex(Instance, AValue);
+			Module1.blm(Instance, AValue);
 		}
 
 		public static int GetBeginCursorIndex( int Instance )
 		{
-			return Module1.TSLDisplayCursorLink_GetBeginCursorIndex(Instance);
+			return Module1.bln(Instance);
 		}
 
 		public static void SetBeginCursorIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayCursorLink_SetBeginCursorIndex(Instance, AValue);
+			Module1.blo(Instance, AValue);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool GetVC_IsDynamic( int Instance )
 		{
-			return Module1.TSLDisplayCursorLink_GetVC_IsDynamic(Instance);
+			return Module1.blp(Instance);
 		}
 	}
 
@@ -779,7 +779,7 @@ namespace Ixvotix.PlotLab.Native
 
 		public static int GetCount( int Instance )
 		{
-			return Module1.TSLDisplayElementList_GetCount(Instance);
+			return Module1.blq(Instance);
 		}
 	}
 
@@ -808,28 +808,28 @@ namespace Ixvotix.PlotLab.Native
 
 		public static int GetSecondChannelIndex( int Instance )
 		{
-			return Module1.TSLDisplayChannelLink_GetSecondChannelIndex(Instance);
+			return Module1.blr(Instance);
 		}
 
 		public static void SetSecondChannelIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayChannelLink_SetSecondChannelIndex(Instance, AValue);
+			Module1.bls(Instance, AValue);
 		}
 
 		public static int GetFirstChannelIndex( int Instance )
 		{
-			return Module1.TSLDisplayChannelLink_GetFirstChannelIndex(Instance);
+			return Module1.blt(Instance);
 		}
 
 		public static void SetFirstChannelIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayChannelLink_SetFirstChannelIndex(Instance, AValue);
+			Module1.blu(Instance, AValue);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool GetVC_IsDynamic( int Instance )
 		{
-			return Module1.TSLDisplayChannelLink_GetVC_IsDynamic(Instance);
+			return Module1.blv(Instance);
 		}
 	}
 
@@ -852,13 +852,13 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static int GetVC_CursorLinks( int Instance )
 		{
-			return Module1.TSLDisplayCursor_GetVC_CursorLinks(Instance);
+			return Module1.blw(Instance);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool GetVC_IsDynamic( int Instance )
 		{
-			return Module1.TSLDisplayCursor_GetVC_IsDynamic(Instance);
+			return Module1.blx(Instance);
 		}
 	}
 
@@ -930,12 +930,12 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static void* NET_GetXPointsAtValue( int Instance, double YValue )
 		{
-			return Module1.TSLDisplayChannel_NET_GetXPointsAtValue(Instance, YValue);
+			return Module1.bly(Instance, YValue);
 		}
 
 		unsafe public static void* NET_GetYPointsAtValue( int Instance, double XValue )
 		{
-			return Module1.TSLDisplayChannel_NET_GetYPointsAtValue(Instance, XValue);
+			return Module1.blz(Instance, XValue);
 		}
 
 		/// <summary>
@@ -943,7 +943,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static int NET_GetArrayLength( int Instance, void* PArray )
 		{
-			return Module1.TSLDisplayChannel_NET_GetArrayLength(Instance, PArray);
+			return Module1.bma(Instance, PArray);
 		}
 
 		/// <summary>
@@ -951,7 +951,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static double* NET_GetArray( int Instance, void* PArray )
 		{
-			return Module1.TSLDisplayChannel_NET_GetArray(Instance, PArray);
+			return Module1.bmb(Instance, PArray);
 		}
 
 		/// <summary>
@@ -959,7 +959,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static void NET_PopulateArray( int Instance, void* PArray, double* ARealArray )
 		{
-			Module1.TSLDisplayChannel_NET_PopulateArray(Instance, PArray, ARealArray);
+			Module1.bmc(Instance, PArray, ARealArray);
 		}
 
 		/// <summary>
@@ -967,7 +967,7 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		unsafe public static void NET_DestroyArray( int Instance, void* PArray )
 		{
-			Module1.TSLDisplayChannel_NET_DestroyArray(Instance, PArray);
+			Module1.bmd(Instance, PArray);
 		}
 
 		/// <summary>
@@ -976,22 +976,22 @@ namespace Ixvotix.PlotLab.Native
 		/// </summary>
 		public static int GetYAxisIndex( int Instance )
 		{
-			return Module1.TSLDisplayChannel_GetYAxisIndex(Instance);
+			return Module1.bme(Instance);
 		}
 
 		public static void SetYAxisIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayChannel_SetYAxisIndex(Instance, AValue);
+			Module1.bmf(Instance, AValue);
 		}
 
 		public static int GetXAxisIndex( int Instance )
 		{
-			return Module1.TSLDisplayChannel_GetXAxisIndex(Instance);
+			return Module1.bmg(Instance);
 		}
 
 		public static void SetXAxisIndex( int Instance, int AValue )
 		{
-			Module1.TSLDisplayChannel_SetXAxisIndex(Instance, AValue);
+			Module1.bmh(Instance, AValue);
 		}
 	}
 

@@ -13,7 +13,7 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 
 	protected unsafe _CALLBACK_ZoomChangedEvent_*	_m_Dispatcher;
 
-	public abstract void Delegate(System.Int32 P1, System.Int32 P2, Ixvotix.PlotLab.Native.RealRanges P3);
+	public abstract void Delegate(System.Int32 P1, System.Int32 P2, Ixvotix.PlotLab.RealRanges P3);
 
 	public _ZoomChangedEventBase_(Object aOwner)
 	{

@@ -22,8 +22,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericGen
 			_CALLBACK_GenerateEvent_ *AExisting = _m_Dispatcher;
 			if( AExisting != null )
 			{
-				Native.SLGenericGen.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericGen.Module1.delete( AExisting );			
+				Module1.bbs( AExisting );			
+				Module1.delete( AExisting );			
 			}
 		}
 		//******************************************************************
@@ -46,8 +46,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericGen
 			if( AExisting != null )
 			{
 				// DestroyImplementor must run before delete, while the object still exists.
-				Native.SLGenericGen.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericGen.Module1.delete( AExisting );			
+				Module1.bbs( AExisting );			
+				Module1.delete( AExisting );			
 			}
 
 			// Nulling the field keeps a later ClearReff or Dispose from freeing the same
@@ -75,8 +75,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericGen
 				_CALLBACK_GenerateEvent_ *AExisting = _m_Dispatcher;
 				if( AExisting != null )
 				{
-					Native.SLGenericGen.Module1.DestroyImplementor( AExisting );			
-					Native.SLGenericGen.Module1.delete( AExisting );			
+					Module1.bbs( AExisting );			
+					Module1.delete( AExisting );			
 				}
 			}
         }

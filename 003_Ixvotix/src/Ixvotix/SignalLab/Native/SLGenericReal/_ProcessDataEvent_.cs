@@ -22,8 +22,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericReal
 			_CALLBACK_ProcessDataEvent_ *AExisting = _m_Dispatcher;
 			if( AExisting != null )
 			{
-				Native.SLGenericReal.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericReal.Module1.delete( AExisting );			
+				Module1.bca( AExisting );			
+				Module1.delete( AExisting );			
 			}
 		}
 		//******************************************************************
@@ -47,8 +47,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericReal
 			{
 				// The implementor is destroyed first, while the dispatcher object is still valid
 				// for that call.
-				Native.SLGenericReal.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericReal.Module1.delete( AExisting );			
+				Module1.bca( AExisting );			
+				Module1.delete( AExisting );			
 			}
 
 			// Resetting to null prevents a second free by a later ClearReff or Dispose.
@@ -75,8 +75,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericReal
 				_CALLBACK_ProcessDataEvent_ *AExisting = _m_Dispatcher;
 				if( AExisting != null )
 				{
-					Native.SLGenericReal.Module1.DestroyImplementor( AExisting );			
-					Native.SLGenericReal.Module1.delete( AExisting );			
+					Module1.bca( AExisting );			
+					Module1.delete( AExisting );			
 				}
 			}
         }

@@ -22,8 +22,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealGen
 			_CALLBACK_GenerateEvent_ *AExisting = _m_Dispatcher;
 			if( AExisting != null )
 			{
-				Native.SLGenericRealGen.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericRealGen.Module1.delete( AExisting );			
+				Module1.bci( AExisting );			
+				Module1.delete( AExisting );			
 			}
 		}
 		//******************************************************************
@@ -47,8 +47,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealGen
 			{
 				// Destroying the implementor has to come before delete, while the pointer still
 				// refers to a live object.
-				Native.SLGenericRealGen.Module1.DestroyImplementor( AExisting );			
-				Native.SLGenericRealGen.Module1.delete( AExisting );			
+				Module1.bci( AExisting );			
+				Module1.delete( AExisting );			
 			}
 
 			// Cleared so a later ClearReff or Dispose does not free the same dispatcher twice.
@@ -74,8 +74,8 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealGen
 				_CALLBACK_GenerateEvent_ *AExisting = _m_Dispatcher;
 				if( AExisting != null )
 				{
-					Native.SLGenericRealGen.Module1.DestroyImplementor( AExisting );			
-					Native.SLGenericRealGen.Module1.delete( AExisting );			
+					Module1.bci( AExisting );			
+					Module1.delete( AExisting );			
 				}
 			}
         }
