@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Threading;
+using Xunit;
+
+namespace DOP4.Tests
+{
+    public class SerialLanTests
+    {
+        static PortInfo LanBus(int port)
+        {
+            return new PortInfo { hardwareType = HardwareType.LanBus, ipAddressStr = "127.0.0.1", comPort = port.ToString() };
+        }
+
+        static Device Create(DeviceManager manager, PortInfo portInfo)
+        {
+            Device device;
+            Assert.Equal(DeviceResult.DeviceCreated, manager.CreateDevice(portInfo, out device));
+            return device;
+        }
+
+        [Fact]
+        public void LanBusDeviceIsIdentifiedReadWrittenAndStreams()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainForm form = new MainForm())
+            {
+                DeviceManager manager = new DeviceManager(form);
+                Device device = Create(manager, LanBus(standIn.TcpPort));
+                string value;
+
+                Assert.Equal("1410", device.GetDeviceId());
+                Assert.Equal("DAD141", device.GetDeviceName());
+                Assert.Equal("2", device.GetDecimalPoint());
+                Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("FL", "3"));
+                Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("FL", out value));
+                Assert.Equal("3", value);
+
+                List<float> weights = new List<float>();
+                device.SetChannelCallback(0, (d, data, time) => { lock (weights) weights.AddRange(data); }, null, null);
+                Assert.Equal(DeviceResult.Ok, device.GetDeviceInterface().StartAutoSend("SN", 0, 0, device.GetSamplesPrSecond()));
+                for (int i = 0; i < 50 && weights.Count < 8; i++)
+                    Thread.Sleep(100);
+                device.StopAuto();
+
+                lock (weights)
+                {
+                    Assert.True(weights.Count >= 4);
+                    Assert.Subset(new HashSet<float> { 100, 200, 300, 400 }, new HashSet<float>(weights));
+                }
+                Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
+            }
+        }
+
+        [Fact]
+        public void ComPortDeviceOnAPtyIsIdentifiedAndRead()
+        {
+            using (StandIn standIn = new StandIn(serial: true))
+            using (MainForm form = new MainForm())
+            {
+                Device device = Create(new DeviceManager(form), new PortInfo { hardwareType = HardwareType.ComPort, comPort = standIn.ProgramPath, comBaudRate = 9600 });
+                string value;
+
+                Assert.Equal("DAD141", device.GetDeviceName());
+                Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GG", out value));
+                Assert.Contains(float.Parse(value), new float[] { 100, 200, 300, 400 });
+            }
+        }
+
+        [Fact]
+        public void UnreachablePortAndErrReplyGiveTheirResults()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainForm form = new MainForm())
+            {
+                DeviceManager manager = new DeviceManager(form);
+                Device device;
+                Assert.Equal(DeviceResult.PortOpenError, manager.CreateDevice(LanBus(StandIn.FreePort()), out device));
+                Assert.Null(device);
+
+                device = Create(manager, LanBus(standIn.TcpPort));
+                Assert.Equal(DeviceResult.WriteBadCmdERR, device.WriteCommandValue("CZ", "1"));
+                Assert.Equal(DeviceResult.CommandNotFound, device.WriteCommandValue("XX", "1"));
+            }
+        }
+    }
+}
