@@ -20,7 +20,7 @@ build:
 	dotnet build tests/DOP4.Tests/DOP4.Tests.csproj -c $(CONFIG) -v q -nologo
 
 test: build
-	$(LOOPBACK) xvfb-run -a mono $(XUNIT) $(TESTS) -noappdomain -parallel none
+	$(LOOPBACK) timeout 1200 xvfb-run -a mono $(XUNIT) $(TESTS) -noshadow -parallel none
 
 start: build
 	cd $(BIN) && $(LOOPBACK) $(if $(DISPLAY),,xvfb-run -a) mono DOP4.exe

@@ -75,7 +75,12 @@ namespace DOP4
         public void Write(string text)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(text);
-            m_Stream.Write(bytes, 0, bytes.Length);
+            Write(bytes, 0, bytes.Length);
+        }
+
+        public void Write(byte[] buffer, int offset, int count)
+        {
+            m_Stream.Write(buffer, offset, count);
             m_Stream.Flush();
         }
 

@@ -4,6 +4,7 @@
 //
 // Usage: mono DeviceStandIn.exe [--tcp PORT] [--serial PATH] [--weights 0,100,250] [--values FILE]
 //                                [--can PORT] [--node ID] [--canindex CanIndexInfo.txt]  (CanNode.cs)
+//                                [--modbus PORT] [--modbus-rtu PATH] [--profibus PATH]  (ModbusServer.cs, ProfiBusLink.cs)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -66,6 +67,9 @@ namespace DeviceStandIn
                         case "--can":     canPort    = int.Parse(args[i + 1]); break;
                         case "--node":    CanNode.NodeId = byte.Parse(args[i + 1]); break;
                         case "--canindex": CanNode.IndexFile = args[i + 1]; break;
+                        case "--modbus":     ModbusServer.TcpPort = int.Parse(args[i + 1]); break;
+                        case "--modbus-rtu": ModbusServer.RtuPath = args[i + 1]; break;
+                        case "--profibus":   ProfiBusLink.Path    = args[i + 1]; break;
                         case "--weights":
                             string[] parts = args[i + 1].Split(',');
                             m_Weights = new float[parts.Length];
@@ -75,7 +79,7 @@ namespace DeviceStandIn
                         default: throw new ArgumentException(args[i]);
                     }
                 }
-                if (tcpPort == 0 && serialPath == null && canPort == 0)
+                if (tcpPort == 0 && serialPath == null && canPort == 0 && ModbusServer.TcpPort == 0 && ModbusServer.RtuPath == null && ProfiBusLink.Path == null)
                     throw new ArgumentException("no link");
 
                 foreach (string line in File.ReadAllLines(valuesPath))
@@ -93,9 +97,12 @@ namespace DeviceStandIn
             catch (Exception ex)
             {
                 Console.Error.WriteLine("Error: " + ex.Message);
-                Console.Error.WriteLine("Usage: mono DeviceStandIn.exe [--tcp PORT] [--serial PATH] [--weights 0,100,250] [--values FILE] [--can PORT] [--node ID] [--canindex FILE]");
+                Console.Error.WriteLine("Usage: mono DeviceStandIn.exe [--tcp PORT] [--serial PATH] [--weights 0,100,250] [--values FILE] [--can PORT] [--node ID] [--canindex FILE] [--modbus PORT] [--modbus-rtu PATH] [--profibus PATH]");
                 return 1;
             }
+
+            ModbusServer.Start();
+            ProfiBusLink.Start();
 
             if (canPort != 0)
                 CanNode.Start(canPort, tcpPort != 0 || serialPath != null);

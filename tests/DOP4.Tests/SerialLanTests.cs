@@ -57,12 +57,14 @@ namespace DOP4.Tests
             using (StandIn standIn = new StandIn(serial: true))
             using (MainForm form = new MainForm())
             {
-                Device device = Create(new DeviceManager(form), new PortInfo { hardwareType = HardwareType.ComPort, comPort = standIn.ProgramPath, comBaudRate = 9600 });
+                DeviceManager manager = new DeviceManager(form);
+                Device device = Create(manager, new PortInfo { hardwareType = HardwareType.ComPort, comPort = standIn.ProgramPath, comBaudRate = 9600 });
                 string value;
 
                 Assert.Equal("DAD141", device.GetDeviceName());
                 Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GG", out value));
                 Assert.Contains(float.Parse(value), new float[] { 100, 200, 300, 400 });
+                Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
             }
         }
 
@@ -80,6 +82,7 @@ namespace DOP4.Tests
                 device = Create(manager, LanBus(standIn.TcpPort));
                 Assert.Equal(DeviceResult.WriteBadCmdERR, device.WriteCommandValue("CZ", "1"));
                 Assert.Equal(DeviceResult.CommandNotFound, device.WriteCommandValue("XX", "1"));
+                Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
             }
         }
     }

@@ -29,7 +29,7 @@ namespace DOP4.Tests
                     Thread.Sleep(100);
                 args += " --serial " + DevicePath;
             }
-            m_StandIn = Start("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe") + " " + args);
+            m_StandIn = Start("mono", Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location), "DeviceStandIn.exe") + " " + args);
             for (int i = 0; i < 100; i++)
             {
                 try
