@@ -34,20 +34,5 @@ namespace DOP4
         {
             throw new NotImplementedException();
         }
-
-        public void Filter_Tare(TextBox weightChannelTextBox)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void Calibrate_Dialog(TextBox weightChannelTextBox)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void Terminal_View(TextBox weightChannelTextBox)
-        {
-            throw new NotImplementedException();
-        }
     }
 }
