@@ -67,9 +67,9 @@ unsafe partial class Module1
 
 	internal static unsafe void* GetGenericBufferData(TSLVCSimpleGenericBuffer* buffer)
 	{
-		// Offset 4 holds the pointer to the storage block. Element data begins 12 bytes into that
-		// block.
-		return (void*)((((*(int*)(((nint)buffer) + 4)) + 12)));
+		// Offset 16 holds the pointer to the storage block (pointer-sized, see stubs/SignalLab/
+		// BufferStorage.cs). Element data begins 12 bytes into that block.
+		return (void*)((((*(nint*)(((nint)buffer) + 16)) + 12)));
 	}
 
 	internal static unsafe void DestroyGenericBuffer(TSLVCSimpleGenericBuffer* buffer)
@@ -183,7 +183,7 @@ unsafe partial class Module1
 	{
 		// Matrix storage uses a 16-byte header instead of 12, so its data starts 4 bytes later
 		// than in other buffers.
-		return (void*)((((*(int*)(((nint)buffer) + 4)) + 16)));
+		return (void*)((((*(nint*)(((nint)buffer) + 16)) + 16)));
 	}
 
 	internal static unsafe void DestroyRealMatrixBuffer(TSLVCSimpleRealMatrixBuffer* buffer)

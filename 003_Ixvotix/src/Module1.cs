@@ -220,13 +220,9 @@ internal partial class Module1
 	/// The counter is updated atomically. The pointer must stay at a fixed address for the whole
 	/// call: pinned with fixed, a native allocation, or a FixedAddressValueType field.
 	/// </summary>
-	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int InterlockedDecrement(int* p0);
+	internal static unsafe int InterlockedDecrement(int* p0) { return System.Threading.Interlocked.Decrement(ref *p0); }
 
-	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int InterlockedIncrement(int* p0);
+	internal static unsafe int InterlockedIncrement(int* p0) { return System.Threading.Interlocked.Increment(ref *p0); }
 
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]

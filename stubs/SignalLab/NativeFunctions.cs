@@ -7,8 +7,6 @@ using System.Security;
 internal partial class Module1
 {
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe int VCL_GetFunction(int p0, sbyte* p1);
-	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void baw(TSLVCSimpleGenericBuffer* p0);
-	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void bax(TSLVCSimpleGenericBuffer* p0, TSLVCSimpleGenericBuffer* p1);
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern int bba();
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern int bbb();
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void bbh(Ixvotix.SignalLab.Native.SLGenericFilter._CALLBACK_ProcessDataEvent_* p0);

@@ -1,8 +1,6 @@
 // Declares the absent native half of Ixvotix.SignalLab: the C++ structs, callback thunk records
 // and registrar containers that the managed code reaches only through pointers.
 
-public struct TSLUniVCBufferProxy { }
-public unsafe struct TSLVCSimpleGenericBuffer { public TSLUniVCBufferProxy* FBufferProxy; }
 public struct TSLVCSimpleRealBuffer { }
 public struct TSLVCSimpleIntegerBuffer { }
 public struct TSLVCSimpleComplexBuffer { }

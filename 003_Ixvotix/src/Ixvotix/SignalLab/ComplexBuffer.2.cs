@@ -1,10 +1,37 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 
 namespace Ixvotix.SignalLab
 {
 	public partial class ComplexBuffer
 	{
+		public ComplexBuffer() : this( 0u )
+		{
+		}
+
+		/// <summary>
+		/// A buffer of ASize elements, all 0.
+		/// </summary>
+		public unsafe ComplexBuffer( uint ASize )
+		{
+			pPasBuffer = (TSLExposedComplexBuffer*)Module1.NewGenericBuffer( ASize, sizeof( RealComplex ), 12 );
+			PopulateCahces();
+		}
+
+		/// <summary>
+		/// Reads back what GetObjectData wrote under ComplexData.
+		/// </summary>
+		protected unsafe ComplexBuffer( SerializationInfo info, StreamingContext context )
+		{
+			RealComplex[] data = (RealComplex[])info.GetValue( "ComplexData", typeof( RealComplex[] ) );
+			pPasBuffer = (TSLExposedComplexBuffer*)Module1.NewGenericBuffer( (uint)data.Length, sizeof( RealComplex ), 12 );
+			PopulateCahces();
+			RealComplex* values = (RealComplex*)FDataPtr;
+			for( int i = 0; i < data.Length; i++ )
+				values[ i ] = data[ i ];
+		}
+
 		public override uint GetSize()
 		{
 			return FSize;
@@ -40,16 +67,41 @@ namespace Ixvotix.SignalLab
 			return true;
 		}
 
-		protected virtual void PopulateCahces()
+		protected virtual unsafe void PopulateCahces()
 		{
-			throw new NotImplementedException();
+			FDataPtr = Module1.GetGenericBufferData( (TSLVCSimpleGenericBuffer*)pPasBuffer );
+			FSize = Module1.GetGenericBufferSize( (TSLVCSimpleGenericBuffer*)pPasBuffer );
+			FByteSize = FSize * (uint)sizeof( RealComplex );
 		}
 
-		private void csq()
+		/// <summary>
+		/// Releases the native buffer once; afterwards the buffer is empty.
+		/// </summary>
+		private unsafe void csq()
 		{
-			throw new NotImplementedException();
+			if( pPasBuffer == null )
+				return;
+
+			Module1.DestroyComplexBuffer( (TSLVCSimpleComplexBuffer*)pPasBuffer );
+			pPasBuffer = null;
+			FDataPtr = null;
+			FSize = 0;
+			FByteSize = 0;
 		}
 
-		public void Normalize( ComplexBuffer Src, RealComplex Offset, double Factor ) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Takes Src's elements (through Assign) and turns each into ( value - Offset ) * Factor,
+		/// real and imaginary parts apart.
+		/// </summary>
+		public unsafe void Normalize( ComplexBuffer Src, RealComplex Offset, double Factor )
+		{
+			Assign( Src );
+			RealComplex* values = Read();
+			for( uint i = 0; i < FSize; i++ )
+			{
+				values[ i ].Real = ( values[ i ].Real - Offset.Real ) * Factor;
+				values[ i ].Imaginary = ( values[ i ].Imaginary - Offset.Imaginary ) * Factor;
+			}
+		}
 	}
 }

@@ -1,18 +1,39 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 
 namespace Ixvotix.SignalLab
 {
 	public partial class IntegerBuffer
 	{
-		public IntegerBuffer()
+		public IntegerBuffer() : this( 0u )
 		{
-			throw new NotImplementedException();
 		}
 
-		public IntegerBuffer( IntegerBuffer other )
+		/// <summary>
+		/// A buffer of ASize values, all 0.
+		/// </summary>
+		public unsafe IntegerBuffer( uint ASize )
 		{
-			throw new NotImplementedException();
+			pPasBuffer = (TSLExposedIntegerBuffer*)Module1.NewGenericBuffer( ASize, sizeof( int ), 12 );
+			PopulateCahces();
+		}
+
+		public IntegerBuffer( IntegerBuffer other ) : this( 0u )
+		{
+			Assign( other );
+		}
+
+		/// <summary>
+		/// Reads back what GetObjectData wrote under IntegerData.
+		/// </summary>
+		protected unsafe IntegerBuffer( SerializationInfo info, StreamingContext context )
+		{
+			int[] data = (int[])info.GetValue( "IntegerData", typeof( int[] ) );
+			pPasBuffer = (TSLExposedIntegerBuffer*)Module1.NewGenericBuffer( (uint)data.Length, sizeof( int ), 12 );
+			PopulateCahces();
+			if( data.Length > 0 )
+				Marshal.Copy( data, 0, (IntPtr)FDataPtr, data.Length );
 		}
 
 		public override uint GetSize()
@@ -40,19 +61,71 @@ namespace Ixvotix.SignalLab
 			throw new NotImplementedException();
 		}
 
-		protected virtual void PopulateCahces()
+		protected virtual unsafe void PopulateCahces()
 		{
-			throw new NotImplementedException();
+			FDataPtr = Module1.GetGenericBufferData( (TSLVCSimpleGenericBuffer*)pPasBuffer );
+			FSize = Module1.GetGenericBufferSize( (TSLVCSimpleGenericBuffer*)pPasBuffer );
+			FByteSize = FSize * sizeof( int );
 		}
 
-		private void csr()
+		/// <summary>
+		/// Releases the native buffer once; afterwards the buffer is empty.
+		/// </summary>
+		private unsafe void csr()
 		{
-			throw new NotImplementedException();
+			if( pPasBuffer == null )
+				return;
+
+			Module1.DestroyIntegerBuffer( (TSLVCSimpleIntegerBuffer*)pPasBuffer );
+			pPasBuffer = null;
+			FDataPtr = null;
+			FSize = 0;
+			FByteSize = 0;
 		}
 
-		public void Mod( int Value ) { throw new NotImplementedException(); }
-		public void Mod( IntegerBuffer Other ) { throw new NotImplementedException(); }
-		public void LShift( IntegerBuffer Other ) { throw new NotImplementedException(); }
-		public void RShift( IntegerBuffer Other ) { throw new NotImplementedException(); }
+		public unsafe void Mod( int Value )
+		{
+			int* values = Read();
+			for( uint i = 0; i < FSize; i++ )
+				values[ i ] %= Value;
+		}
+
+		public unsafe void Mod( IntegerBuffer Other )
+		{
+			int* values = Read();
+			int* others = OthersOfSameSize( Other );
+			for( uint i = 0; i < FSize; i++ )
+				values[ i ] %= others[ i ];
+		}
+
+		public unsafe void LShift( IntegerBuffer Other )
+		{
+			int* values = Read();
+			int* others = OthersOfSameSize( Other );
+			for( uint i = 0; i < FSize; i++ )
+				values[ i ] <<= others[ i ];
+		}
+
+		/// <summary>
+		/// Arithmetic shift: negative values stay negative.
+		/// </summary>
+		public unsafe void RShift( IntegerBuffer Other )
+		{
+			int* values = Read();
+			int* others = OthersOfSameSize( Other );
+			for( uint i = 0; i < FSize; i++ )
+				values[ i ] >>= others[ i ];
+		}
+
+		/// <summary>
+		/// The element-wise operations need buffers of the same size.
+		/// </summary>
+		private unsafe int* OthersOfSameSize( IntegerBuffer Other )
+		{
+			if( Other.GetSize() != GetSize() )
+				throw new ArgumentException( "The buffers differ in size." );
+
+			return Other.Read();
+		}
 	}
 }

@@ -4,14 +4,26 @@ namespace Ixvotix.SignalLab
 {
 	public partial class RealMatrixBuffer
 	{
+		/// <summary>
+		/// Wraps the native matrix behind the proxy and holds a reference to it until Dispose.
+		/// </summary>
 		internal unsafe RealMatrixBuffer( TSLUniVCBufferProxy* proxy )
 		{
-			throw new NotImplementedException();
+			pPasBuffer = (TSLExposedRealMatrix*)proxy->FBuffer;
+			Module1.AddGenericBufferReference( proxy->FBuffer );
+			PopulateCahces();
 		}
 
-		private void DestroyPasBuffer()
+		/// <summary>
+		/// Releases the native matrix once.
+		/// </summary>
+		private unsafe void DestroyPasBuffer()
 		{
-			throw new NotImplementedException();
+			if( pPasBuffer == null )
+				return;
+
+			Module1.DestroyRealMatrixBuffer( (TSLVCSimpleRealMatrixBuffer*)pPasBuffer );
+			pPasBuffer = null;
 		}
 	}
 }
