@@ -92,6 +92,25 @@ namespace DOP4
 
 
         /****************************************************************************************/
+        /*  the commands a save command (SaveCmd, e.g. WP) keeps in the module                  */
+        /****************************************************************************************/
+        public List<CommandInfo> GetSaveCommandInfoList()
+        {
+            return m_CommandInfoList.FindAll(c => c.SaveCmd != "");
+        }
+
+        /****************************************************************************************/
+        /*  the CANopen object of a COM command                                                  */
+        /****************************************************************************************/
+        public bool GetCanIndexInfo(string comCmd, out CanIndexInfo canIndexInfo)
+        {
+            int index = m_CanIndexInfoList.FindIndex(c => c.ComCmd == comCmd);
+            canIndexInfo = (index < 0) ? new CanIndexInfo() : m_CanIndexInfoList[index];
+            return index >= 0;
+        }
+
+
+        /****************************************************************************************/
         /*  device name (DeviceInfo.Type) for an ID, "" for an unknown ID                       */
         /****************************************************************************************/
         public string GetDeviceName(string deviceId)

@@ -244,6 +244,8 @@ namespace DeviceStandIn
         Module m_Module;        // Selected with "OP n", none after "CL".
         string m_StreamMode = "";
         bool m_Running;
+        int m_ImageRecords;     // Records of a firmware image so far; any other command ends it.
+        bool m_ImageBroken;
 
         public Link(Stream stream)
         {
@@ -293,7 +295,7 @@ namespace DeviceStandIn
         /// Handles one command line. A read answers the command followed by its value (the start
         /// string ReadCommand strips), e.g. "ID" gives "ID1410"; an action or a write "CMD value"
         /// answers "OK", an unknown command "ERR". Stream commands and TR answer nothing; the
-        /// answer is the stream itself.
+        /// answer is the stream itself. A line starting with ':' is a firmware image record.
         /// </summary>
         void Command(string line)
         {
@@ -315,6 +317,13 @@ namespace DeviceStandIn
                 }
                 if (m_Module == null)
                     return;
+                if (line.StartsWith(":"))
+                {
+                    Reply(ImageRecord(line) ? "OK" : "ERR");
+                    return;
+                }
+                m_ImageRecords = 0;
+                m_ImageBroken = false;
 
                 switch (line)
                 {
@@ -370,6 +379,38 @@ namespace DeviceStandIn
                         Reply(value == "" ? "OK" : cmd + value);
                 }
             }
+        }
+
+        /// <summary>
+        /// One Intel HEX record of a firmware image: ':', byte count, address (2 bytes), type,
+        /// data, and a checksum that brings the sum of all bytes to 0. The end record (type 01)
+        /// is taken when every record of the image before it was.
+        /// </summary>
+        bool ImageRecord(string line)
+        {
+            byte[] bytes = new byte[(line.Length - 1) / 2];
+            bool valid = (line.Length % 2 == 1) && (bytes.Length >= 5);
+            int sum = 0;
+            for (int i = 0; valid && i < bytes.Length; i++)
+            {
+                valid = byte.TryParse(line.Substring(1 + 2 * i, 2), NumberStyles.AllowHexSpecifier, null, out bytes[i]);
+                sum += bytes[i];
+            }
+            if (!valid || bytes.Length != bytes[0] + 5 || (sum & 0xFF) != 0)
+            {
+                m_ImageBroken = true;
+                return false;
+            }
+            if (bytes[3] != 0x01)
+            {
+                m_ImageRecords++;
+                return true;
+            }
+            bool complete = !m_ImageBroken && m_ImageRecords > 0;
+            Console.WriteLine("DeviceStandIn: image of " + m_ImageRecords + " records " + (complete ? "received" : "refused"));
+            m_ImageRecords = 0;
+            m_ImageBroken = false;
+            return complete;
         }
 
         void Reply(string text)
