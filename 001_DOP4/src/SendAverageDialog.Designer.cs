@@ -40,7 +40,7 @@ namespace DOP4
             // AverageLabel
             // 
             this.AverageLabel.BackColor = System.Drawing.Color.Black;
-            this.AverageLabel.Font = new System.Drawing.Font("Lucida Console", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.AverageLabel.Font = new System.Drawing.Font("Lucida Console", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.AverageLabel.ForeColor = System.Drawing.Color.Yellow;
             this.AverageLabel.Location = new System.Drawing.Point(12, 12);
             this.AverageLabel.Name = "AverageLabel";

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Peak.Can.Basic;
@@ -32,8 +31,9 @@ namespace DOP4
             for (int i = 0; i < m_SoftButtons.Length; i++)
             {
                 m_SoftButtons[i] = new Button();
-                m_SoftButtons[i].Location = new Point(12 + i * 58, 312);
-                m_SoftButtons[i].Size = new Size(52, 23);
+                // Placed after the form is scaled, so laid out from the scaled controls above them.
+                m_SoftButtons[i].SetBounds(ReceiveTextBox.Left + i * ReceiveTextBox.Width / m_SoftButtons.Length, CommandTextBox.Bottom + 8,
+                                           ReceiveTextBox.Width / m_SoftButtons.Length - 6, SendButton.Height);
                 m_SoftButtons[i].Tag = i;
                 m_SoftButtons[i].Click += new EventHandler(this.SoftButton_Click);
                 this.Controls.Add(m_SoftButtons[i]);
