@@ -92,6 +92,38 @@ namespace DOP4
 
 
         /****************************************************************************************/
+        /*  the commands of a device with their ranges; a command that DeviceInfo names only    */
+        /*  for other devices does not apply to it                                              */
+        /****************************************************************************************/
+        public List<CommandInfo> GetDeviceCommands(string deviceId)
+        {
+            List<CommandInfo> commands = new List<CommandInfo>();
+            CommandInfo commandInfo;
+
+            foreach (CommandInfo command in m_CommandInfoList)
+            {
+                if (!m_DeviceInfoList.Exists(d => d.COMCmd == command.COMCmd) ||
+                    m_DeviceInfoList.Exists(d => d.COMCmd == command.COMCmd && (d.ID == deviceId || d.ID == m_AnyDeviceId)))
+                {
+                    GetCommandInfo(deviceId, command.COMCmd, out commandInfo);
+                    commands.Add(commandInfo);
+                }
+            }
+            return commands;
+        }
+
+
+        /****************************************************************************************/
+        /*  colour name of a command group, "" for an unknown group                             */
+        /****************************************************************************************/
+        public string GetCommandGroupColor(string groupName)
+        {
+            int index = m_CommandGroupList.FindIndex(g => g.Name == groupName);
+            return (index < 0) ? "" : m_CommandGroupList[index].Color;
+        }
+
+
+        /****************************************************************************************/
         /*  device name (DeviceInfo.Type) for an ID, "" for an unknown ID                       */
         /****************************************************************************************/
         public string GetDeviceName(string deviceId)

@@ -238,6 +238,7 @@ namespace DOP4
         public PortInfo GetOrgPortInfo()                 { return m_PortInfo; }
         public PortInfo GetPortInfo()                    { return m_PortInfo; }
         public IDeviceInterface GetDeviceInterface()     { return m_DeviceInterface; }
+        public CommandInfoHandler GetCommandInfoHandler() { return m_CommandInfoHandler; }
         public string GetDeviceId()                      { return m_DeviceId; }
         public string GetDeviceName()                    { return m_DeviceName; }
         public int GetDeviceVersionInt()                 { return m_DeviceVersionInt; }

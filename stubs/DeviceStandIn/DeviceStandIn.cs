@@ -5,6 +5,7 @@
 // Usage: mono DeviceStandIn.exe [--tcp PORT] [--serial PATH] [--weights 0,100,250] [--values FILE]
 //                                [--can PORT] [--node ID] [--canindex CanIndexInfo.txt]  (CanNode.cs)
 //                                [--modbus PORT] [--modbus-rtu PATH] [--profibus PATH]  (ModbusServer.cs, ProfiBusLink.cs)
+// In the values file a command with parameters is given as "CMD p1 p2=value".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -88,7 +89,9 @@ namespace DeviceStandIn
                     if (text == "" || text.StartsWith("#"))
                         continue;
                     int space = text.IndexOf(' ');
-                    if (space < 0)
+                    if (text.Contains("="))
+                        m_Seed[text.Substring(0, text.IndexOf('='))] = text.Substring(text.IndexOf('=') + 1);
+                    else if (space < 0)
                         m_Seed[text] = "";
                     else
                         m_Seed[text.Substring(0, space)] = text.Substring(space + 1).Trim();
@@ -359,6 +362,20 @@ namespace DeviceStandIn
                     int space = line.IndexOf(' ');
                     string cmd = space < 0 ? line : line.Substring(0, space);
                     string value;
+                    // A command with parameters, e.g. "NS 1 2", is a value of its own: the line
+                    // reads it, the line and a value writes it. The value starts at the tenth
+                    // character after the command, where WCN_Settings takes it from.
+                    if (space >= 0 && m_Module.Values.TryGetValue(line, out value))
+                    {
+                        Reply(line.PadRight(cmd.Length + 9) + value);
+                        return;
+                    }
+                    if (line.LastIndexOf(' ') > space && m_Module.Values.ContainsKey(line.Substring(0, line.LastIndexOf(' '))))
+                    {
+                        m_Module.Values[line.Substring(0, line.LastIndexOf(' '))] = line.Substring(line.LastIndexOf(' ') + 1);
+                        Reply("OK");
+                        return;
+                    }
                     if (!m_Module.Values.TryGetValue(cmd, out value))
                         Reply("ERR");
                     else if (space >= 0)
