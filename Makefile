@@ -20,7 +20,14 @@ build:
 	dotnet build tests/DOP4.Tests/DOP4.Tests.csproj -c $(CONFIG) -v q -nologo
 
 test: build
-	$(LOOPBACK) timeout 1200 xvfb-run -a mono $(XUNIT) $(TESTS) -noshadow -parallel none
+	XDG_CONFIG_HOME=$$(mktemp -d) $(LOOPBACK) timeout 1200 xvfb-run -a mono $(XUNIT) $(TESTS) -noshadow -parallel none
 
+# The stand-in's module on a fixed port: a weight ramp 0 to 500 and down, one step a sample
+STANDIN_PORT := 10001
+MODBUS_PORT := 10502
+WEIGHTS := $(shell seq -s, 0 5 500),$(shell seq -s, 495 -5 5)
 start: build
-	cd $(BIN) && $(LOOPBACK) $(if $(DISPLAY),,xvfb-run -a) mono DOP4.exe
+	mkdir -p "$${XDG_CONFIG_HOME:-$$HOME/.config}/Quadevan & Zaltero/DOP 4L/Config"
+	@$(LOOPBACK) bash -c 'mono $(STANDIN) --tcp $(STANDIN_PORT) --modbus $(MODBUS_PORT) --weights $(WEIGHTS) >/dev/null & SI=$$!; trap "kill $$SI" EXIT; \
+	  echo "Device stand-in: in the Device Selector choose LanBus, IP address 127.0.0.1, TCP port $(STANDIN_PORT) (or ModBus, port $(MODBUS_PORT))"; \
+	  cd $(BIN) && $(if $(DISPLAY),,xvfb-run -a) mono DOP4.exe'

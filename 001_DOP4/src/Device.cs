@@ -247,6 +247,7 @@ namespace DOP4
         public float GetSamplesPrSecond()                { return m_SamplesPrSecond; }
         public bool GetIsFullDuplex()                    { return m_IsFullDuplex; }
         public bool DeviceStopped()                      { return m_DeviceStopped; }
+        public void SetDeviceStopped(bool stopped)       { m_DeviceStopped = stopped; }
         public NetOrGros GetTempNetOrGross()             { return m_TempNetOrGross; }
     }
 }
