@@ -28,6 +28,9 @@ MODBUS_PORT := 10502
 WEIGHTS := $(shell seq -s, 0 5 500),$(shell seq -s, 495 -5 5)
 start: build
 	mkdir -p "$${XDG_CONFIG_HOME:-$$HOME/.config}/Quadevan & Zaltero/DOP 4L/Config"
-	@$(LOOPBACK) bash -c 'mono $(STANDIN) --tcp $(STANDIN_PORT) --modbus $(MODBUS_PORT) --weights $(WEIGHTS) >/dev/null & SI=$$!; trap "kill $$SI" EXIT; \
-	  echo "Device stand-in: in the Device Selector choose LanBus, IP address 127.0.0.1, TCP port $(STANDIN_PORT) (or ModBus, port $(MODBUS_PORT))"; \
+	@$(LOOPBACK) bash -c 'stop() { kill $$(jobs -p); }; trap stop EXIT; for link in com rtu profibus; do socat pty,raw,echo=0,link=/tmp/dop4-$$link-dev pty,raw,echo=0,link=/tmp/dop4-$$link & done; sleep 1; \
+	  mono $(STANDIN) --tcp $(STANDIN_PORT) --modbus $(MODBUS_PORT) --can 7000 --canindex $(BIN)/Tables/CanIndexInfo.txt \
+	    --serial /tmp/dop4-com-dev --modbus-rtu /tmp/dop4-rtu-dev --profibus /tmp/dop4-profibus-dev --weights $(WEIGHTS) >/dev/null & \
+	  echo "Device stand-in: in the Device Selector choose LanBus, IP address 127.0.0.1, TCP port $(STANDIN_PORT);"; \
+	  echo "  or ModBus, port $(MODBUS_PORT); CanOpen, PCAN_USBBUS1; ComPort /tmp/dop4-com, ModBusRtu /tmp/dop4-rtu or ProfiBus /tmp/dop4-profibus"; \
 	  cd $(BIN) && $(if $(DISPLAY),,xvfb-run -a) mono DOP4.exe'

@@ -56,13 +56,13 @@ namespace DOP4
                 return false;
 
             string id, version;
-            if (ReadAsHex(CmdStr.DeviceId, out id) != DeviceResult.Ok || id == "" || id == ERRString.Err)
+            if (ReadCommandValue(CmdStr.DeviceId, out id) != DeviceResult.Ok || id == "" || id == ERRString.Err)
                 return false;
             m_DeviceId = id;
             m_DeviceName = m_CommandInfoHandler.GetDeviceName(id);
 
             // "4.39" (or "0439" over CAN) gives 439
-            if (ReadAsHex(CmdStr.DeviceVersion, out version) == DeviceResult.Ok)
+            if (ReadCommandValue(CmdStr.DeviceVersion, out version) == DeviceResult.Ok)
                 int.TryParse(new string(version.Where(char.IsDigit).ToArray()), out m_DeviceVersionInt);
 
             UpdateCommandParameters();
@@ -149,16 +149,9 @@ namespace DOP4
             value = "";
             if (!FindCommand(command, parameter, out commandInfo))
                 return DeviceResult.CommandNotFound;
-            return m_DeviceInterface.ReadCommand(commandInfo, Address, SubAddress, out value);
-        }
-
-        private DeviceResult ReadAsHex(string command, out string value)
-        {
-            CommandInfo commandInfo;
-            value = "";
-            if (!FindCommand(command, null, out commandInfo))
-                return DeviceResult.CommandNotFound;
-            return m_DeviceInterface.ReadCommand(commandInfo, Address, SubAddress, out value, true);
+            // ID and version are hex digits over links that carry numbers (CAN, Modbus)
+            bool asHex = (command == CmdStr.DeviceId || command == CmdStr.DeviceVersion);
+            return m_DeviceInterface.ReadCommand(commandInfo, Address, SubAddress, out value, asHex);
         }
 
         public DeviceResult WriteCommandValue(string command, string value)
