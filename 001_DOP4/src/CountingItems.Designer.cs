@@ -36,9 +36,9 @@ namespace DOP4
             this.ItemsLabel.ForeColor = System.Drawing.Color.Yellow;
             this.ItemsLabel.Location = new System.Drawing.Point(12, 12);
             this.ItemsLabel.Name = "ItemsLabel";
-            this.ItemsLabel.Size = new System.Drawing.Size(360, 70);
+            this.ItemsLabel.Size = new System.Drawing.Size(360, 90);
             this.ItemsLabel.TabIndex = 0;
-            this.ItemsLabel.Text = "       0";
+            this.ItemsLabel.Text = "0";
             this.ItemsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // UnitsLabel
@@ -48,13 +48,13 @@ namespace DOP4
             this.UnitsLabel.ForeColor = System.Drawing.Color.Yellow;
             this.UnitsLabel.Location = new System.Drawing.Point(372, 12);
             this.UnitsLabel.Name = "UnitsLabel";
-            this.UnitsLabel.Size = new System.Drawing.Size(140, 70);
+            this.UnitsLabel.Size = new System.Drawing.Size(140, 90);
             this.UnitsLabel.TabIndex = 1;
             this.UnitsLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // SetupButton
             // 
-            this.SetupButton.Location = new System.Drawing.Point(12, 95);
+            this.SetupButton.Location = new System.Drawing.Point(12, 115);
             this.SetupButton.Name = "SetupButton";
             this.SetupButton.Size = new System.Drawing.Size(110, 23);
             this.SetupButton.TabIndex = 2;
@@ -64,7 +64,7 @@ namespace DOP4
             // 
             // ExitButton
             // 
-            this.ExitButton.Location = new System.Drawing.Point(437, 95);
+            this.ExitButton.Location = new System.Drawing.Point(437, 115);
             this.ExitButton.Name = "ExitButton";
             this.ExitButton.Size = new System.Drawing.Size(75, 23);
             this.ExitButton.TabIndex = 3;
@@ -81,7 +81,7 @@ namespace DOP4
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(524, 130);
+            this.ClientSize = new System.Drawing.Size(524, 150);
             this.Controls.Add(this.ItemsLabel);
             this.Controls.Add(this.UnitsLabel);
             this.Controls.Add(this.SetupButton);

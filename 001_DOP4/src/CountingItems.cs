@@ -44,11 +44,11 @@ namespace DOP4
             if (m_Device.ReadCommandValue("GS", out value) == DeviceResult.Ok && int.TryParse(value, out sample))
             {
                 double items = (sample - CountingSettings.emptySampleValue) / CountingSettings.oneLoadedItemSampleValue;
-                ItemsLabel.Text = string.Format("{0,8}", Math.Round(items));
+                ItemsLabel.Text = Math.Round(items).ToString();
             }
             else
             {
-                ItemsLabel.Text = string.Format("{0,8}", "   ERROR");
+                ItemsLabel.Text = "ERROR";
             }
         }
 

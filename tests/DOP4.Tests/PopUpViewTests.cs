@@ -256,7 +256,7 @@ namespace DOP4.Tests
                     {
                         panel.Show();
                         Label items = Field<Label>(panel, "ItemsLabel");
-                        Assert.True(WaitFor(() => items.Text == "     100"), items.Text);
+                        Assert.True(WaitFor(() => items.Text == "100"), items.Text);
                         Assert.Equal("Pcs", Field<Label>(panel, "UnitsLabel").Text);
 
                         // Setup: 0 items is refused, then 100 items are taken from GS 120 empty
@@ -294,7 +294,7 @@ namespace DOP4.Tests
                         Assert.Equal(25, CountingSettings.oneLoadedItemSampleValue);
 
                         Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "5120"));
-                        Assert.True(WaitFor(() => items.Text == "     200"), items.Text);
+                        Assert.True(WaitFor(() => items.Text == "200"), items.Text);
                         panel.Close();
                     }
                 }, "100");
@@ -335,18 +335,34 @@ namespace DOP4.Tests
         [Fact]
         public void ChannelsSumOfTwoStreamingChannels()
         {
-            WithDevices((form, devices) =>
+            // Two links, as a second LAN device at the same IP address is the first one again.
+            using (StandIn first = new StandIn("100"))
+            using (StandIn second = new StandIn("250", serial: true))
+            using (MainForm form = new MainForm())
             {
                 IntPtr handle = form.Handle;
-                List<ChannelHandler> channels = new List<ChannelHandler> { Channel(form, devices[0], 0), Channel(form, devices[1], 2) };
-                using (Add4View view = new Add4View(channels, 0, NetOrGros.Netto))
+                DeviceManager manager = new DeviceManager(form);
+                Device device1 = Create(manager, first);
+                Device device2 = null;
+                try
                 {
-                    view.Show();
-                    TextBox sum = Field<TextBox>(view, "SumTextBox");
-                    Assert.True(WaitFor(() => sum.Text == "350.00"), sum.Text);
-                    view.Close();
+                    Assert.Equal(DeviceResult.DeviceCreated, manager.CreateDevice(new PortInfo { hardwareType = HardwareType.ComPort, comPort = second.ProgramPath, comBaudRate = 9600 }, out device2));
+                    List<ChannelHandler> channels = new List<ChannelHandler> { Channel(form, device1, 0), Channel(form, device2, 2) };
+                    using (Add4View view = new Add4View(channels, 0, NetOrGros.Netto))
+                    {
+                        view.Show();
+                        TextBox sum = Field<TextBox>(view, "SumTextBox");
+                        Assert.True(WaitFor(() => sum.Text == "350.00"), sum.Text);
+                        view.Close();
+                    }
                 }
-            }, "100", "250");
+                finally
+                {
+                    if (device2 != null)
+                        manager.RemoveDevice(device2);
+                    manager.RemoveDevice(device1);
+                }
+            }
         }
 
         [Fact]
