@@ -1377,6 +1377,8 @@ namespace DOP4
                 try
                 {
                     rBytes = m_Socket.Receive(receiveBuffer); //Will return with 0 or an exception when m_LanBusOpened is set to false
+                    if (rBytes == 0)
+                        throw new SocketException();        // closed: handled as the exception
                     Byte [] receivedBytes = new byte[rBytes];
                     Array.Copy(receiveBuffer, receivedBytes, rBytes);           
                     ComPort_DataReceived(null, receivedBytes, null);
