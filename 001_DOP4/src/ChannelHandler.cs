@@ -87,6 +87,7 @@ namespace DOP4
         /// </summary>
         private void ChannelDataReceived(Device device, float[] inputData, double[] inputTime)
         {
+            m_Parent.RecordChannelData(m_ChannelIndex, device, inputData, inputTime);
             ShowWeight(inputData[inputData.Length - 1].ToString("F" + m_Device.GetDecimalPoint()));
         }
 

@@ -324,6 +324,10 @@ namespace DOP4
 
         public bool ShowRecordedScopeData(int channel, float StartTime, float EndTime, RecordedScopeData[] recordedScopeData)
         {
+            if (m_ScopeEnabledCheckBoxes[channel].Tag != null && !m_ScopeEnabledCheckBoxes[channel].Checked)
+            {
+                return false;       // a connected channel is shown only with its C box checked
+            }
             if (recordedScopeData[channel].inputTime != null && recordedScopeData[channel].inputTime.Count() > 0)
             {
                 if (recordedScopeData[channel].inputTime[recordedScopeData[channel].inputTime.Count() - 1] > StartTime)

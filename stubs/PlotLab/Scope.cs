@@ -1,6 +1,6 @@
 // Stand-in for the scope control, whose native half is absent: a plain Windows Forms control with
 // the members DOP4 uses. It keeps each channel's X/Y data, raises ChannelDraw when it draws a
-// channel, and paints the points as lines within the axis ranges.
+// channel, and paints the points as lines (or dots in Point mode) within the axis ranges.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -50,6 +50,7 @@ namespace Ixvotix.PlotLab
 	{
 		public event ChannelDrawEvent ChannelDraw;
 		public int Width = 1;
+		public ScopeChannelMode ChannelMode;
 		public Color Color;
 		public ScopeChannelData Data = new ScopeChannelData();
 		public ScopeChannelMarkers DrawMarkers = new ScopeChannelMarkers();
@@ -193,7 +194,12 @@ namespace Ixvotix.PlotLab
 
 				e.Graphics.SetClip( area );
 				using( Pen pen = new Pen( channel.Color, channel.Width ))
-					e.Graphics.DrawLines( pen, points );
+				using( Brush brush = new SolidBrush( channel.Color ))
+					if( channel.ChannelMode == ScopeChannelMode.Point )
+						foreach( PointF point in points )
+							e.Graphics.FillEllipse( brush, point.X - channel.Width - 1, point.Y - channel.Width - 1, 2 * channel.Width + 2, 2 * channel.Width + 2 );
+					else
+						e.Graphics.DrawLines( pen, points );
 
 				e.Graphics.ResetClip();
 			}
