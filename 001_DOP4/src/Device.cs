@@ -187,6 +187,11 @@ namespace DOP4
             return DeviceResult.Ok;
         }
 
+        public bool GetCommandInfo(string command, out CommandInfo commandInfo)
+        {
+            return FindCommand(command, null, out commandInfo);
+        }
+
         private bool FindCommand(string command, string parameter, out CommandInfo commandInfo)
         {
             if (!m_CommandInfoHandler.GetCommandInfo(m_DeviceId, command, out commandInfo))

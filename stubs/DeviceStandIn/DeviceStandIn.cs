@@ -342,6 +342,24 @@ namespace DeviceStandIn
                         lock (m_Module)
                             m_Module.Step = 0;
                         return;
+                    case "ST": case "RT":
+                        // Tare takes the gross weight now on the scale as the tare held under SP;
+                        // reset tare clears it.
+                        lock (m_Module)
+                            m_Module.Values["SP"] = (line == "RT") ? "0" : Program.m_Weights[m_Module.Step].ToString(CultureInfo.InvariantCulture);
+                        Reply("OK");
+                        return;
+                    case "CZ": case "CG":
+                        // Calibration is taken as done; "CZ value" stays unknown (ERR).
+                        Reply("OK");
+                        return;
+                    case "LC":
+                        lock (m_Module)
+                            foreach (string key in new List<string>(m_Module.Values.Keys))
+                                if (key.StartsWith("LN"))
+                                    m_Module.Values.Remove(key);
+                        Reply("OK");
+                        return;
                     case "GN": case "GG":
                         // A weight read ends any stream; GN is how ComPortInterface stops SA, SW and GP.
                         m_StreamMode = "";
@@ -359,6 +377,12 @@ namespace DeviceStandIn
                     int space = line.IndexOf(' ');
                     string cmd = space < 0 ? line : line.Substring(0, space);
                     string value;
+                    string[] words = line.Split(' ');
+                    if ((cmd == "LN" || cmd == "FU") && words.Length > 1)
+                    {
+                        IndexedCommand(cmd, words, line);
+                        return;
+                    }
                     if (!m_Module.Values.TryGetValue(cmd, out value))
                         Reply("ERR");
                     else if (space >= 0)
@@ -370,6 +394,37 @@ namespace DeviceStandIn
                         Reply(value == "" ? "OK" : cmd + value);
                 }
             }
+        }
+
+        /// <summary>
+        /// Linearisation points and functional units are held by number, e.g. "LN1" and "FU1" in
+        /// values.txt. "LN n" or "FU n" reads one; "LN n mV/V display" (mV/V in steps of 1/100000)
+        /// or "FU n values" sets it. A point answers "n-" and its two values in seven characters,
+        /// e.g. "LN1-0050000 0005000", as LinPointInfo reads it.
+        /// </summary>
+        void IndexedCommand(string cmd, string[] words, string line)
+        {
+            string value;
+            int mVperV, display;
+            if (words.Length == 2)
+                Reply(m_Module.Values.TryGetValue(cmd + words[1], out value) ? cmd + value : "ERR");
+            else if (cmd == "FU")
+            {
+                m_Module.Values[cmd + words[1]] = line.Substring(cmd.Length + words[1].Length + 2);
+                Reply("OK");
+            }
+            else if (words.Length == 4 && int.TryParse(words[2], out mVperV) && int.TryParse(words[3], out display))
+            {
+                m_Module.Values[cmd + words[1]] = words[1] + "-" + Digits7(mVperV) + " " + Digits7(display);
+                Reply("OK");
+            }
+            else
+                Reply("ERR");
+        }
+
+        static string Digits7(int number)
+        {
+            return (number < 0) ? "-" + (-number).ToString("D6") : number.ToString("D7");
         }
 
         void Reply(string text)
