@@ -14,6 +14,8 @@ namespace DOP4
         private int m_ChannelIndex;                     // 0 to 3
         private TextBox m_WeightTypeTextBox;
         private TextBox m_WeightTextBox;
+        private GAView m_StatParent;                    // the GA view that takes the samples, or null
+        private TextBox m_StatWeightTextBox;
 
         public ChannelHandler(MainForm parent, Device device, int channelIndex, TextBox weightTypeTextBox, TextBox weightTextBox)
         {
@@ -76,9 +78,38 @@ namespace DOP4
             m_WeightTextBox = weightTextBox;
         }
 
+        /// <summary>
+        /// Points the channel's samples, with their status where the link gives one, at the GA view
+        /// and the weight at its box; the view draws its scope itself. A null parent points them
+        /// back at the main window.
+        /// </summary>
         public void SetParentStatData(GAView parent, StatViewType statViewType, Ixvotix.PlotLab.Scope scope, TextBox weightTextBox)
         {
-            throw new NotImplementedException();
+            m_StatParent = parent;
+            m_StatWeightTextBox = weightTextBox;
+            if (parent == null)
+                m_Device.SetChannelCallback(m_ChannelIndex, ChannelDataReceived, null, ChannelDataErrorReceived);
+            else
+                m_Device.SetChannelCallback(m_ChannelIndex, delegate(Device device, float[] inputData, double[] inputTime) { ChannelDataStatReceived(device, inputData, inputTime, null); },
+                                            ChannelDataStatReceived, ChannelDataErrorReceived);
+        }
+
+        private void ChannelDataStatReceived(Device device, float[] inputData, double[] inputTime, byte[] inputStat)
+        {
+            GAView parent = m_StatParent;
+            TextBox weightTextBox = m_StatWeightTextBox;
+            if (parent == null)
+                return;
+            parent.ChannelStatDataReceived(inputData, inputTime, inputStat);
+            string text = inputData[inputData.Length - 1].ToString("F" + m_Device.GetDecimalPoint());
+            try
+            {
+                parent.BeginInvoke((MethodInvoker)delegate { weightTextBox.Text = text; });
+            }
+            catch
+            {
+                // The view is closing
+            }
         }
 
         /// <summary>

@@ -1,13 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace DOP4
 {
-    public partial class CheckWeigherParamsDAS72 : Form
+    /// <summary>
+    /// Check weigher parameters of a DAS72 kind device; see CheckWeigherParams.
+    /// </summary>
+    public class CheckWeigherParamsDAS72 : CheckWeigherParams
     {
-        public CheckWeigherParamsDAS72(Device device)
+        public CheckWeigherParamsDAS72(Device device) : base(device)
         {
-            throw new NotImplementedException();
         }
     }
 }

@@ -1,13 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace DOP4
 {
-    public partial class CheckWeigherParamsLDU68 : Form
+    /// <summary>
+    /// Check weigher parameters of an LDU68 kind device; see CheckWeigherParams.
+    /// </summary>
+    public class CheckWeigherParamsLDU68 : CheckWeigherParams
     {
-        public CheckWeigherParamsLDU68(Device device)
+        public CheckWeigherParamsLDU68(Device device) : base(device)
         {
-            throw new NotImplementedException();
         }
     }
 }

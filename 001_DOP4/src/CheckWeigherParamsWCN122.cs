@@ -1,13 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace DOP4
 {
-    public partial class CheckWeigherParamsWCN122 : Form
+    /// <summary>
+    /// Check weigher parameters of a WCN122 kind device; see CheckWeigherParams.
+    /// </summary>
+    public class CheckWeigherParamsWCN122 : CheckWeigherParams
     {
-        public CheckWeigherParamsWCN122(Device device)
+        public CheckWeigherParamsWCN122(Device device) : base(device)
         {
-            throw new NotImplementedException();
         }
     }
 }

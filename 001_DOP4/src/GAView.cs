@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 
@@ -6,6 +10,43 @@ namespace DOP4
 {
   public partial class GAView : Form
   {
+    /// <summary>
+    /// The GA view of a channel: records the device's average (GA) or soft triggered (TR) stream on
+    /// its own scope, the measuring window of the device shown by cursor 0 (main trigger), cursor 1
+    /// (start measure, SD after it) and cursor 2 (end measure, MT after that), and collects the
+    /// average of each record between cursors 1 and 2. The channel's samples come here while it is
+    /// open.
+    /// </summary>
+    public GAView(ChannelHandler channelHandler)
+    {
+      InitializeComponent();
+      m_ChannelHandler = channelHandler;
+      m_Device = channelHandler.ChannelDevice();
+      string deviceName = m_Device.GetDeviceName();
+      m_Not_LDU68_Device = !deviceName.StartsWith("LDU");
+      m_Spec_LDU78_Device = (deviceName == "LDU78");
+      m_Not_DAS72_Device = (deviceName != "DAS72");
+      m_Not_DAD141_Device = !deviceName.StartsWith("DAD");
+      Text += " - Channel " + (channelHandler.ZeroIndexedChannelNumber() + 1) + ": " + deviceName;
+      m_ReadingDataInTimerDone = new AutoResetEvent(true);
+      m_RecordedScopeData.dataChannel = 0;
+      m_CalculatedAverageData.dataChannel = 1;
+      m_CalculatedTriggerData.dataChannel = 2;
+      m_CollectedAverageDataList.averageTime = new List<string>();
+      m_CollectedAverageDataList.averageData = new List<string>();
+      m_CollectedAverageStatList.statTime = new List<float>();
+      m_CollectedAverageStatList.statData = new List<byte>();
+      for (int i = 0; i < 3; i++)
+        ScopeControl.Cursors[i].Visible = true;
+      ScopeControl.XAxis.Max.AutoScale = false;
+      PageLengthComboBox.SelectedIndex = ConfigurationData.samplePageLengthIndexAver;
+      WaitTriggerResetCheckBox.Checked = ConfigurationData.waitTriggerReset;
+      m_ChannelHandler.SetParentStatData(this, StatViewType.GaView, ScopeControl, NettoWeightTextBox);
+      // The stream's sample times follow the device's update rate
+      m_Device.UpdateScanrateComport();
+      RestartReadingsTimer();
+    }
+
     /// <summary>
     /// Opens the filter analyzer on the recorded scope data, pausing live readings while it is
     /// shown and resynchronizing the comport if FM, FL or UR changed meanwhile.
@@ -406,6 +447,324 @@ namespace DOP4
       catch
       {
       }
+    }
+
+    /// <summary>
+    /// Called by the channel on the link's thread; the samples wait there for the readings timer.
+    /// A link without status gives 0.
+    /// </summary>
+    public void ChannelStatDataReceived(float[] inputData, double[] inputTime, byte[] inputStat)
+    {
+      lock (m_PendingData)
+      {
+        m_PendingData.AddRange(inputData);
+        m_PendingTime.AddRange(inputTime);
+        m_PendingStat.AddRange(inputStat ?? new byte[inputData.Length]);
+      }
+    }
+
+    public double GetCursorPosition(int cursor)
+    {
+      return ScopeControl.Cursors[cursor].Position.X;
+    }
+
+    public void AverageCalculatorClosed()
+    {
+      m_AverageCalculator = null;
+      CalcAverageButton.Enabled = true;
+    }
+
+    /// <summary>
+    /// While no trigger is awaited the net weight is read, else the samples handed over are
+    /// recorded. The timer goes on only while m_ShowReadingsTimerContinue is set;
+    /// m_ReadingDataInTimerDone tells the dialog openers that no read is under way.
+    /// </summary>
+    private void ShowReadingsTimer_Tick(object sender, EventArgs e)
+    {
+      m_ReadingDataInTimerDone.Reset();
+      ShowReadingsTimer.Stop();
+      try
+      {
+        string nettoString;
+        float netto;
+        if (m_WaitingTrigger)
+        {
+          RecordPendingSamples();
+        }
+        else if (m_Device.ReadCommandValue("GN", out nettoString) == DeviceResult.Ok &&
+                 float.TryParse(nettoString, NumberStyles.Float, CultureInfo.InvariantCulture, out netto))
+        {
+          NettoWeightTextBox.Text = netto.ToString("F" + m_Device.GetDecimalPoint());
+        }
+      }
+      catch
+      {
+      }
+      if (m_ShowReadingsTimerContinue)
+        ShowReadingsTimer.Start();
+      m_ReadingDataInTimerDone.Set();
+    }
+
+    /// <summary>
+    /// Adds the handed-over samples to the record, its times counted from its first sample. A
+    /// record that spans the record length is done.
+    /// </summary>
+    private void RecordPendingSamples()
+    {
+      float[] data;
+      double[] time;
+      byte[] stat;
+      lock (m_PendingData)
+      {
+        data = m_PendingData.ToArray();
+        time = m_PendingTime.ToArray();
+        stat = m_PendingStat.ToArray();
+        m_PendingData.Clear();
+        m_PendingTime.Clear();
+        m_PendingStat.Clear();
+      }
+      for (int i = 0; i < data.Length && m_WaitingTrigger; i++)
+      {
+        if (double.IsNaN(m_ShotStartTime))
+          m_ShotStartTime = time[i];
+        float shotTime = (float)(time[i] - m_ShotStartTime);
+        m_ShotData.Add(data[i]);
+        m_ShotTime.Add(shotTime);
+        m_CollectedAverageStatList.statTime.Add(shotTime);
+        m_CollectedAverageStatList.statData.Add(stat[i]);
+        if (shotTime >= RecordLength())
+          FinishRecord();
+      }
+    }
+
+    /// <summary>
+    /// A finished record becomes channel 0, its status bytes the trigger data and its average
+    /// between cursors 1 and 2 the average data, which is collected. Then the next record starts,
+    /// or the stream stops unless WaitTriggerResetCheckBox asks to wait for the next trigger.
+    /// </summary>
+    private void FinishRecord()
+    {
+      DateAndTime dateAndTime = new DateAndTime(DateTime.Now);
+      m_RecordedScopeData.inputData = m_ShotData.ToArray();
+      m_RecordedScopeData.inputTime = m_ShotTime.ToArray();
+      m_RecordedScopeData.dateAndTime = dateAndTime;
+      m_CalculatedTriggerData.inputData = m_CollectedAverageStatList.statData.Select(s => (float)s).ToArray();
+      m_CalculatedTriggerData.inputTime = m_CollectedAverageStatList.statTime.ToArray();
+      m_CalculatedTriggerData.dateAndTime = dateAndTime;
+      m_CalculatedAverageData.inputData = null;
+      m_CalculatedAverageData.inputTime = null;
+      List<float> window = AverageCalculator.SamplesBetween(m_RecordedScopeData, GetCursorPosition(1), GetCursorPosition(2));
+      if (window.Count > 0)
+      {
+        float average = window.Average();
+        m_CalculatedAverageData.inputData = new float[] { average, average };
+        m_CalculatedAverageData.inputTime = new float[] { (float)GetCursorPosition(1), (float)GetCursorPosition(2) };
+        m_CalculatedAverageData.dateAndTime = dateAndTime;
+        m_CollectedAverageDataList.averageTime.Add(DateTime.Now.ToString("HH:mm:ss.fff"));
+        m_CollectedAverageDataList.averageData.Add(average.ToString("F" + m_Device.GetDecimalPoint()));
+      }
+      ClearRecord();
+      if (!WaitTriggerResetCheckBox.Checked)
+        StopWaitTrigger();
+      StartShowingScopeChannelsData();
+    }
+
+    private void ClearRecord()
+    {
+      m_ShotStartTime = double.NaN;
+      m_ShotData.Clear();
+      m_ShotTime.Clear();
+      m_CollectedAverageStatList.statTime.Clear();
+      m_CollectedAverageStatList.statData.Clear();
+    }
+
+    /// <summary>
+    /// GA makes the device send its samples after each trigger; TR triggers it first (on a link
+    /// that streams already, only the trigger goes out).
+    /// </summary>
+    private void StartRecording(string command)
+    {
+      lock (m_PendingData)
+      {
+        m_PendingData.Clear();
+        m_PendingTime.Clear();
+        m_PendingStat.Clear();
+      }
+      ClearRecord();
+      m_WaitingTrigger = true;
+      StartWaitTriggerButton.Text = "Stop Wait Trigger";
+      PortInfo portInfo = m_Device.GetPortInfo();
+      if (m_Device.GetDeviceInterface().StartAutoSend(command, (byte)portInfo.address, (byte)portInfo.subAddress, m_Device.GetSamplesPrSecond()) != DeviceResult.Ok)
+      {
+        StopWaitTrigger();
+        MsgBox.Show("Communication error!\r\nPlease retry.");
+      }
+    }
+
+    private void StopWaitTrigger()
+    {
+      if (!m_WaitingTrigger)
+        return;
+      m_WaitingTrigger = false;
+      StartWaitTriggerButton.Text = "Start Wait Trigger";
+      m_Device.StopAuto();
+    }
+
+    private void StartWaitTriggerButton_Click(object sender, EventArgs e)
+    {
+      if (m_WaitingTrigger)
+        StopWaitTrigger();
+      else
+        StartRecording("GA");
+    }
+
+    private void SendSoftTriggerButton_Click(object sender, EventArgs e)
+    {
+      StartRecording("TR");
+    }
+
+    // The record length chosen, or longer to take in the measuring window up to cursor 2
+    private float RecordLength()
+    {
+      return Math.Max((int)PageLengthComboBox.SelectedItem, (float)GetCursorPosition(2));
+    }
+
+    private void PageLengthComboBox_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      ConfigurationData.samplePageLengthIndexAver = PageLengthComboBox.SelectedIndex;
+      StartShowingScopeChannelsData();
+    }
+
+    private int CursorStartDelay()
+    {
+      return (int)Math.Round(GetCursorPosition(1) - GetCursorPosition(0));
+    }
+
+    private int CursorMeasureTime()
+    {
+      return (int)Math.Round(GetCursorPosition(2) - GetCursorPosition(1));
+    }
+
+    /// <summary>
+    /// A moved cursor asks for SD and MT to be written when they differ from the device's.
+    /// </summary>
+    private void ScopeControl_MouseUp(object sender, MouseEventArgs e)
+    {
+      WriteSettingsButton.Enabled = (CursorStartDelay() != m_StartDelay || CursorMeasureTime() != m_MeasureTime);
+      UpdateStatistics();
+      if (m_AverageCalculator != null)
+        m_AverageCalculator.Calculate();
+    }
+
+    /// <summary>
+    /// Writes the window the cursors show as SD and MT; Save keeps them in the device (WP).
+    /// </summary>
+    private void WriteSettingsButton_Click(object sender, EventArgs e)
+    {
+      int startDelay = CursorStartDelay();
+      int measureTime = CursorMeasureTime();
+      StopWaitTrigger();
+      if (m_Device.WriteCommandValue("SD", startDelay.ToString()) != DeviceResult.Ok ||
+          m_Device.WriteCommandValue("MT", measureTime.ToString()) != DeviceResult.Ok)
+      {
+        MsgBox.Show("Communication error!\r\nPlease retry.");
+        return;
+      }
+      m_StartDelay = startDelay;
+      m_MeasureTime = measureTime;
+      WriteSettingsButton.Enabled = false;
+      SaveSettingsButton.Enabled = true;
+    }
+
+    private void SaveSettingsButton_Click(object sender, EventArgs e)
+    {
+      StopWaitTrigger();
+      if (m_Device.WriteCommand("WP") != DeviceResult.Ok)
+      {
+        MsgBox.Show("Communication error!\r\nPlease retry.");
+        return;
+      }
+      SaveSettingsButton.Enabled = false;
+    }
+
+    /// <summary>
+    /// True when FM, FL or UR differ from the values read before a dialog, i.e. the device's
+    /// update rate may have changed. FM is read where the openers read it, else "0" is compared.
+    /// </summary>
+    private bool UpdateRateChanged(string fmValueString, string flValueString, string oldScanRateGenStr)
+    {
+      string FMValueString = "0";
+      string FLValueString;
+      string scanRateGenStr;
+      if ((m_Device.GetDeviceName() != "DAP191" && m_Not_LDU68_Device) || m_Spec_LDU78_Device)
+        m_Device.ReadCommandValue("FM", out FMValueString);
+      m_Device.ReadCommandValue("FL", out FLValueString);
+      m_Device.ReadCommandValue("UR", out scanRateGenStr);
+      return FMValueString != fmValueString || FLValueString != flValueString || scanRateGenStr != oldScanRateGenStr;
+    }
+
+    /// <summary>
+    /// Puts the cursors on the device's SD and MT again (a dialog may have changed them, and
+    /// cursor moves not written are dropped) and lets the readings timer go on.
+    /// </summary>
+    private void RestartReadingsTimer()
+    {
+      string startDelayString;
+      string measureTimeString;
+      if (m_Device.ReadCommandValue("SD", out startDelayString) == DeviceResult.Ok &&
+          m_Device.ReadCommandValue("MT", out measureTimeString) == DeviceResult.Ok &&
+          int.TryParse(startDelayString, out m_StartDelay) && int.TryParse(measureTimeString, out m_MeasureTime))
+      {
+        ScopeControl.Cursors[0].Position.X = 0;
+        ScopeControl.Cursors[1].Position.X = m_StartDelay;
+        ScopeControl.Cursors[2].Position.X = m_StartDelay + m_MeasureTime;
+        WriteSettingsButton.Enabled = false;
+      }
+      StartShowingScopeChannelsData();
+      m_ShowReadingsTimerContinue = true;
+      ShowReadingsTimer.Start();
+    }
+
+    /// <summary>
+    /// Shows the record (channel 0), its average between the cursors (1) and the trigger data (2)
+    /// over the record length, or longer for a longer (loaded) record, and the statistics.
+    /// </summary>
+    private void StartShowingScopeChannelsData()
+    {
+      float endTime = RecordLength();
+      foreach (RecordedScopeData channelData in new RecordedScopeData[] { m_RecordedScopeData, m_CalculatedAverageData, m_CalculatedTriggerData })
+      {
+        if (channelData.inputTime == null)
+        {
+          ScopeControl.Channels[channelData.dataChannel].Data.Clear();
+          continue;
+        }
+        ScopeControl.Channels[channelData.dataChannel].Data.SetXYData(channelData.inputTime, channelData.inputData);
+        if (channelData.inputTime.Length > 0)
+          endTime = Math.Max(endTime, channelData.inputTime[channelData.inputTime.Length - 1]);
+      }
+      ScopeControl.XAxis.Min.Value = 0;
+      ScopeControl.XAxis.Max.Value = endTime;
+      ScopeControl.Invalidate();
+      UpdateStatistics();
+    }
+
+    private void UpdateStatistics()
+    {
+      List<float> averages = m_CollectedAverageDataList.averageData.Select(a => float.Parse(a)).ToList();
+      StatisticsTextBox.Text = "Start delay SD: " + CursorStartDelay() + " ms\r\nMeasure time MT: " + CursorMeasureTime() + " ms\r\n\r\n" +
+                               "Averages of the records\r\n" + AverageCalculator.StatisticsText(averages, m_Device.GetDecimalPoint());
+    }
+
+    private void GAView_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      m_ShowReadingsTimerContinue = false;
+      ShowReadingsTimer.Stop();
+      StopWaitTrigger();
+      if (m_AverageCalculator != null)
+        m_AverageCalculator.Close();
+      ConfigurationData.waitTriggerReset = WaitTriggerResetCheckBox.Checked;
+      m_ChannelHandler.SetParentStatData(null, StatViewType.GaView, null, null);
     }
 
     /// <summary>

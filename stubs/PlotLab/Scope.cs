@@ -1,6 +1,7 @@
 // Stand-in for the scope control, whose native half is absent: a plain Windows Forms control with
 // the members DOP4 uses. It keeps each channel's X/Y data, raises ChannelDraw when it draws a
-// channel, and paints the points as lines within the axis ranges.
+// channel, and paints the points as lines within the axis ranges. Visible cursors are drawn as
+// vertical lines and can be dragged along the X axis with the mouse.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -104,6 +105,10 @@ namespace Ixvotix.PlotLab
 		public uint SizeLimit;
 		public bool Hold;
 
+		Rectangle m_Area = new Rectangle( 0, 0, 1, 1 );
+		double m_XMin, m_XMax = 1;
+		int m_DragCursor = -1;
+
 		public Scope()
 		{
 			for( int i = 0; i < Channels.Length; ++i )
@@ -170,6 +175,9 @@ namespace Ixvotix.PlotLab
 			Range( YAxis, YAxis.AutoScaling.Enabled, Channels, false, out yMin, out yMax );
 			if( xMax <= xMin ) xMax = xMin + 1;
 			if( yMax <= yMin ) yMax = yMin + 1;
+			m_Area = area;
+			m_XMin = xMin;
+			m_XMax = xMax;
 
 			e.Graphics.DrawRectangle( Pens.Gray, area );
 			e.Graphics.DrawString( yMax.ToString( "G5" ), Font, Brushes.White, 0, area.Top );
@@ -197,6 +205,51 @@ namespace Ixvotix.PlotLab
 
 				e.Graphics.ResetClip();
 			}
+
+			for( int i = 0; i < Cursors.Length; ++i )
+			{
+				float px = CursorPixel( i );
+				if( ! Cursors[ i ].Visible || px < area.Left || px > area.Right )
+					continue;
+
+				e.Graphics.DrawLine( Pens.Yellow, px, area.Top, px, area.Bottom );
+				e.Graphics.DrawString( i.ToString(), Font, Brushes.Yellow, px + 2, area.Top );
+			}
+		}
+
+		float CursorPixel( int index )
+		{
+			return (float)( m_Area.Left + ( Cursors[ index ].Position.X - m_XMin ) * m_Area.Width / ( m_XMax - m_XMin ));
+		}
+
+		// A visible cursor within a few pixels of the mouse is taken and follows it until the button is released.
+		protected override void OnMouseDown( MouseEventArgs e )
+		{
+			for( int i = Cursors.Length - 1; i >= 0; --i )
+				if( Cursors[ i ].Visible && Math.Abs( CursorPixel( i ) - e.X ) <= 4 )
+				{
+					m_DragCursor = i;
+					break;
+				}
+
+			base.OnMouseDown( e );
+		}
+
+		protected override void OnMouseMove( MouseEventArgs e )
+		{
+			if( m_DragCursor >= 0 )
+			{
+				Cursors[ m_DragCursor ].Position.X = m_XMin + ( e.X - m_Area.Left ) * ( m_XMax - m_XMin ) / m_Area.Width;
+				Invalidate();
+			}
+
+			base.OnMouseMove( e );
+		}
+
+		protected override void OnMouseUp( MouseEventArgs e )
+		{
+			m_DragCursor = -1;
+			base.OnMouseUp( e );
 		}
 	}
 }
