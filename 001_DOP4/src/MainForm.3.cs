@@ -405,7 +405,7 @@ namespace DOP4
                         m_DialogSelectPopUp.SumsChannelsButton.Enabled = true;
                         // Input/output is enabled for every device except the listed names. Its
                         // state decides whether the setpoint label below can be applied.
-                        m_DialogSelectPopUp.InputOutputButton.Enabled = channelHandler.ChannelDevice().GetDeviceName() != "LDU69" && channelHandler.ChannelDevice().GetDeviceName() != "LDU180" && channelHandler.ChannelDevice().GetDeviceName() != "QLC162" && channelHandler.ChannelDevice().GetDeviceName() != "PC6D-Krones" && channelHandler.ChannelDevice().GetDeviceName() != "PC6D";
+                        m_DialogSelectPopUp.InputOutputButton.Enabled = channelHandler.ChannelDevice().GetDeviceName() != "LDU69" && channelHandler.ChannelDevice().GetDeviceName() != "LDU180" && channelHandler.ChannelDevice().GetDeviceName() != "QLC162" && channelHandler.ChannelDevice().GetDeviceName() != DeviceName.PC6D_Name && channelHandler.ChannelDevice().GetDeviceName() != "PC6D";
                         // Filter and motion tools are offered only for full-duplex COM-port
                         // devices with streaming on, and each excludes its own listed names.
                         if (channelHandler.ChannelDevice().GetPortInfo().hardwareType == HardwareType.ComPort && StreamCheckBox.Checked && channelHandler.ChannelDevice().GetIsFullDuplex())

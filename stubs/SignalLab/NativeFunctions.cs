@@ -121,6 +121,12 @@ internal partial class Module1
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] [return: MarshalAs(UnmanagedType.U1)] internal static extern bool crw(int p0);
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern int crx(int p0);
 	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern void cry(int p0, int p1);
+	// Destructors of the native synchronizer, item and designer proxy records; the callers free the
+	// memory with delete afterwards.
+	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void DestroyCollectionSynchronizer(Vcl.Native.TNatCollectionSynchronizer* p0);
+	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void DestroyItemReff(Vcl.Native.TItemReff* p0);
+	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void DestroyPinListSynchronizer(OpenWire.Native.TNatPinListSynchronizer* p0);
+	[DllImport("VCL", CallingConvention = CallingConvention.StdCall, SetLastError = true)] [SuppressUnmanagedCodeSecurity] internal static extern unsafe void DestroyDesignerProxy(Vcl.Native.VclInternalDesignerProxy* p0);
 
 	internal static unsafe HandleSlot* yb;
 	internal static unsafe HandleSlot* ye;

@@ -112,7 +112,7 @@ namespace DOP4.Tests
             {
                 timer.Tick += delegate
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                     if (box != null)
                     {
                         text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);

@@ -87,7 +87,7 @@ namespace DOP4.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                     {
                         texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
                         box.Close();

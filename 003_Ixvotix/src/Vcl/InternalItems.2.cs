@@ -4,17 +4,33 @@ namespace Vcl
 {
 	public partial class VCLCollectionSynchronizer
 	{
-		private void VCLRelease()
+		/// <summary>
+		/// Destroys the native synchronizer, then frees it; the field is nulled so a second call
+		/// does nothing.
+		/// </summary>
+		private unsafe void VCLRelease()
 		{
-			throw new NotImplementedException();
+			global::Vcl.Native.TNatCollectionSynchronizer* ptr = this.m_Synchronizer;
+			if (ptr != null)
+			{
+				Module1.DestroyCollectionSynchronizer(ptr);
+				Module1.delete((void*)ptr);
+			}
+			this.m_Synchronizer = null;
 		}
 	}
 
 	public partial class VCLItemReff
 	{
-		private void VCLRelease()
+		private unsafe void VCLRelease()
 		{
-			throw new NotImplementedException();
+			global::Vcl.Native.TItemReff* ptr = this.m_VCLReff;
+			if (ptr != null)
+			{
+				Module1.DestroyItemReff(ptr);
+				Module1.delete((void*)ptr);
+			}
+			this.m_VCLReff = null;
 		}
 	}
 }

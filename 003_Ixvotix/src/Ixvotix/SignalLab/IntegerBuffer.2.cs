@@ -56,9 +56,9 @@ namespace Ixvotix.SignalLab
 		/// <summary>
 		/// Returns the interface proxy of the native buffer, which the PlotLab setters pass on.
 		/// </summary>
-		public IntPtr GetInterfaceProxy()
+		public unsafe IntPtr GetInterfaceProxy()
 		{
-			throw new NotImplementedException();
+			return (IntPtr)GetProxy();
 		}
 
 		protected virtual unsafe void PopulateCahces()
