@@ -44,14 +44,12 @@ namespace DOP4
 
         public void InitDeviceCallback(Device device)
         {
-            int decimals;
-            int.TryParse(device.GetDecimalPoint(), out decimals);
             lock (m_DeviceList)
             {
                 DeviceCollection collection = m_DeviceList.FirstOrDefault(d => d.device == device);
                 if (collection != null)
                 {
-                    collection.decimalPointDevisor = (float)Math.Pow(10, decimals);
+                    collection.decimalPointDevisor = Device.DecimalPointDivisor(device);
                     collection.useStatus = false;
                     collection.firstTime = -1;
                 }

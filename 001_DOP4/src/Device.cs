@@ -248,5 +248,14 @@ namespace DOP4
         public bool DeviceStopped()                      { return m_DeviceStopped; }
         public void SetDeviceStopped(bool stopped)       { m_DeviceStopped = stopped; }
         public NetOrGros GetTempNetOrGross()             { return m_TempNetOrGross; }
+
+        // 10 to the power of a device's decimal point, 1 without a device
+        internal static float DecimalPointDivisor(Device device)
+        {
+            int decimalPoint;
+            if ((device == null) || !int.TryParse(device.GetDecimalPoint(), out decimalPoint))
+                return 1.0f;
+            return (float)System.Math.Pow(10, decimalPoint);
+        }
     }
 }

@@ -281,7 +281,7 @@ namespace DOP4
             if (asHex)
                 returnValue = value.ToString("X4");
             else if (commandInfo.CmdAccessType == "Single")
-                returnValue = (value / DecimalPointDivisor(FindDevice(subAddress))).ToString();
+                returnValue = (value / Device.DecimalPointDivisor(FindDevice(subAddress))).ToString();
             else
                 returnValue = value.ToString();
             return DeviceResult.Ok;
@@ -324,7 +324,7 @@ namespace DOP4
             try
             {
                 if (commandInfo.CmdAccessType == "Single")
-                    value = (int)Math.Round(Single.Parse(outValue) * DecimalPointDivisor(FindDevice(subAddress)));
+                    value = (int)Math.Round(Single.Parse(outValue) * Device.DecimalPointDivisor(FindDevice(subAddress)));
                 else
                     value = Int32.Parse(outValue);
             }
@@ -593,7 +593,7 @@ namespace DOP4
                 {
                     ModBusStreamElement element;
                     element.subAddress      = stream.Key;
-                    element.streamData      = reply.GetInputDataAsSingle(stream.Value, DecimalPointDivisor(device));
+                    element.streamData      = reply.GetInputDataAsSingle(stream.Value, Device.DecimalPointDivisor(device));
                     element.modBusTimeStamp = m_StreamTime.Elapsed.TotalMilliseconds;
                     element.status          = (Byte)reply.data[4];
                     elements.Add(element);
@@ -628,15 +628,6 @@ namespace DOP4
         {
             lock (m_DeviceList)
                 return m_DeviceList.FirstOrDefault(device => device.GetOrgPortInfo().subAddress == subAddress);
-        }
-
-        // 10 to the power of the device's decimal point, 1 without a device
-        private static float DecimalPointDivisor(Device device)
-        {
-            int decimalPoint;
-            if ((device == null) || !Int32.TryParse(device.GetDecimalPoint(), out decimalPoint))
-                return 1.0f;
-            return (float)Math.Pow(10, decimalPoint);
         }
 
 

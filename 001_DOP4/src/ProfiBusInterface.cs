@@ -161,7 +161,7 @@ namespace DOP4
             if (asHex)
                 returnValue = value.ToString("X4");
             else if (commandInfo.CmdAccessType == "Single")
-                returnValue = (value / DecimalPointDivisor(FindDevice(subAddress))).ToString();
+                returnValue = (value / Device.DecimalPointDivisor(FindDevice(subAddress))).ToString();
             else
                 returnValue = value.ToString();
             return DeviceResult.Ok;
@@ -190,7 +190,7 @@ namespace DOP4
             try
             {
                 if (commandInfo.CmdAccessType == "Single")
-                    value = (int)Math.Round(Single.Parse(outValue) * DecimalPointDivisor(FindDevice(subAddress)));
+                    value = (int)Math.Round(Single.Parse(outValue) * Device.DecimalPointDivisor(FindDevice(subAddress)));
                 else
                     value = Int32.Parse(outValue);
             }
@@ -394,7 +394,7 @@ namespace DOP4
                 {
                     ProfiBusStreamElement element;
                     element.subAddress = stream.Key;
-                    element.streamData = GetInt32(reply, 8) / DecimalPointDivisor(device);
+                    element.streamData = GetInt32(reply, 8) / Device.DecimalPointDivisor(device);
                     element.timeStamp  = m_StreamTime.Elapsed.TotalMilliseconds;
                     element.qualifier  = (ushort)((reply[12] << 8) | reply[13]);
                     elements.Add(element);
@@ -430,15 +430,6 @@ namespace DOP4
         {
             lock (m_DeviceList)
                 return m_DeviceList.FirstOrDefault(device => device.GetOrgPortInfo().subAddress == subAddress);
-        }
-
-        // 10 to the power of the device's decimal point, 1 without a device
-        private static float DecimalPointDivisor(Device device)
-        {
-            int decimalPoint;
-            if ((device == null) || !Int32.TryParse(device.GetDecimalPoint(), out decimalPoint))
-                return 1.0f;
-            return (float)Math.Pow(10, decimalPoint);
         }
 
 
