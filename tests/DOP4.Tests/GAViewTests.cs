@@ -72,24 +72,6 @@ namespace DOP4.Tests
                 failure.Throw();
         }
 
-        static List<string> CloseMessageBoxes(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
 
         // Channel 1 on the stand-in as the start-up configuration connects it, then its GA button
         static void InGAView(Action<GAView, Device> action)
@@ -264,9 +246,9 @@ namespace DOP4.Tests
                 Button calcAverage = Field<Button>(view, "CalcAverageButton");
 
                 SetCursors(view, 50, 20, 40);
-                List<string> messages = CloseMessageBoxes(calcAverage.PerformClick);
+                List<string> messages = MessageBoxes.Close(calcAverage.PerformClick);
                 SetCursors(view, 0, 20, 29);
-                messages.AddRange(CloseMessageBoxes(calcAverage.PerformClick));
+                messages.AddRange(MessageBoxes.Close(calcAverage.PerformClick));
                 Assert.Equal(new List<string> { "'Start Delay' time must be higher than 'Main Trigger' time.\r\nPlease adjust cursor.",
                                                 "'End Measure' time must be at least 10 ms higher than 'Start Measure' time.\r\nPlease adjust cursors." }, messages);
                 Assert.Empty(Application.OpenForms.OfType<AverageCalculator>());

@@ -62,28 +62,6 @@ namespace DOP4.Tests
             return condition();
         }
 
-        /// <summary>
-        /// Runs the action and closes the message box it shows, returning its text ("" if none).
-        /// </summary>
-        static string MessageOf(Action action)
-        {
-            string text = "";
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box != null)
-                    {
-                        text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
-        }
 
         [Fact]
         public void FilterTareShowsTheFilterTaresAndRefusesAFilterOutOfRange()
@@ -107,11 +85,11 @@ namespace DOP4.Tests
                     Assert.Equal("Net weight: 250.00", net.Text);
 
                     Box(dialog, "FL").Text = "3";
-                    Assert.Equal("", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("3", Read(device, "FL"));
 
                     Box(dialog, "FL").Text = "12";
-                    Assert.Equal("Filter Value value is out of range!\r\nValid range is 0 to 9", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("Filter Value value is out of range!\r\nValid range is 0 to 9", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("3", Read(device, "FL"));
                     dialog.Close();
                 }
@@ -148,14 +126,14 @@ namespace DOP4.Tests
                     points[1].TextBox1.Text = "2.00000";
                     points[1].TextBox2.Text = "20000";
                     Box(dialog, "CV").Text = "20000";
-                    Assert.Equal("", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("2-0200000 0020000", Read(device, "LN", "2"));
                     Assert.Equal("20000", Read(device, "CV"));
                     Assert.True(points[2].TextBox1.Enabled);
 
                     points[2].TextBox1.Text = "6";
                     points[2].TextBox2.Text = "30000";
-                    Assert.Equal("mV / V value is out of range!\r\nValid range is -5.00000 to 5.00000", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("mV / V value is out of range!\r\nValid range is -5.00000 to 5.00000", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("ERR", Read(device, "LN", "3"));
 
                     Click(dialog, "ClearLinPointsButton_Click");
@@ -191,11 +169,11 @@ namespace DOP4.Tests
                     Assert.True(WaitFor(() => inputs[3].Checked && !inputs[0].Checked));
 
                     Box(dialog, "S1").Text = "2500";
-                    Assert.Equal("", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("2500", Read(device, "S1"));
 
                     Box(dialog, "H0").Text = "-5";
-                    Assert.Equal("Hysteresis 1 value is out of range!\r\nValid range is 0 to 999999", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("Hysteresis 1 value is out of range!\r\nValid range is 0 to 999999", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("10", Read(device, "H0"));
                     dialog.Close();
                 }
@@ -231,11 +209,11 @@ namespace DOP4.Tests
                     Click(dialog, "SetTimeButton_Click");
                     Assert.Equal("750 ms", units[0].ActiveTimeLabel.Text);
                     units[0].DelayListView.Items[2].Checked = true;
-                    Assert.Equal("", MessageOf(() => Click(dialog, "WriteButton_Click")));
+                    Assert.Equal("", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("1 100 5 0 750 2 0", Read(device, "FU", "1"));
 
                     time.Text = "70000";
-                    Assert.Equal("Time value is out of range!\r\nValid range is 0 to 60000", MessageOf(() => Click(dialog, "SetTimeButton_Click")));
+                    Assert.Equal("Time value is out of range!\r\nValid range is 0 to 60000", MessageBoxes.MessageOf(() => Click(dialog, "SetTimeButton_Click")));
                     Assert.Equal("750 ms", units[0].ActiveTimeLabel.Text);
                     dialog.Close();
                 }
@@ -294,10 +272,10 @@ namespace DOP4.Tests
                     Assert.True(States(view, "m_Outputs")[1].Checked);
 
                     Box(view, "S0").Text = "1500";
-                    Assert.Equal("", MessageOf(() => Click(view, "WriteButton_Click")));
+                    Assert.Equal("", MessageBoxes.MessageOf(() => Click(view, "WriteButton_Click")));
                     Assert.Equal("1500", Read(device, "S0"));
                     Box(view, "S0").Text = "1000000";
-                    Assert.Equal("Setpoint 1 value is out of range!\r\nValid range is -999999 to 999999", MessageOf(() => Click(view, "WriteButton_Click")));
+                    Assert.Equal("Setpoint 1 value is out of range!\r\nValid range is -999999 to 999999", MessageBoxes.MessageOf(() => Click(view, "WriteButton_Click")));
                     Assert.Equal("1500", Read(device, "S0"));
                     view.Close();
                 }

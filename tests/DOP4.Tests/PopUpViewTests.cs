@@ -102,28 +102,6 @@ namespace DOP4.Tests
             return value;
         }
 
-        /// <summary>
-        /// Runs the action and closes the message box it shows, returning its text ("" if none).
-        /// </summary>
-        static string MessageOf(Action action)
-        {
-            string text = "";
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box != null)
-                    {
-                        text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
-        }
 
         [Fact]
         public void DisplayPanelShowsNetGrossAndErrorForACommandTheModuleLacks()
@@ -181,7 +159,7 @@ namespace DOP4.Tests
                     Assert.Equal("2", Read(device, "FL"));
 
                     Field<TextBox>(analyzer, "FilterValueTextBox").Text = "10";
-                    Assert.Equal("Filter value out of range!", MessageOf(() => Click(analyzer, "ApplyButton_Click")));
+                    Assert.Equal("Filter value out of range!", MessageBoxes.MessageOf(() => Click(analyzer, "ApplyButton_Click")));
                     Assert.Equal(2, Field<FilterChannelInfo[]>(analyzer, "m_FilterChannels")[1].filterIndex);
                     analyzer.Close();
                 }
@@ -232,7 +210,7 @@ namespace DOP4.Tests
                     Assert.Equal("300", Read(device, "NT"));
 
                     range.Text = "-1";
-                    Assert.Equal("Illegal NR or NT value!", MessageOf(() => Click(view, "WriteButton_Click")));
+                    Assert.Equal("Illegal NR or NT value!", MessageBoxes.MessageOf(() => Click(view, "WriteButton_Click")));
                     Assert.Equal("5", Read(device, "NR"));
                     view.Close();
                 }
@@ -271,7 +249,7 @@ namespace DOP4.Tests
                                 CountingCalib calib = Application.OpenForms.OfType<CountingCalib>().First();
                                 try
                                 {
-                                    refused = MessageOf(() => Field<TextBox>(calib, "ItemsValueTextBox").Text = "0");
+                                    refused = MessageBoxes.MessageOf(() => Field<TextBox>(calib, "ItemsValueTextBox").Text = "0");
                                     Field<TextBox>(calib, "ItemsValueTextBox").Text = "100";
                                     Click(calib, "GetItemsValueButton_Click");
                                     Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "120"));

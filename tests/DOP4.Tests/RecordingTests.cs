@@ -258,7 +258,7 @@ namespace DOP4.Tests
                     {
                         yMin.Text = bad[0];
                         yMax.Text = bad[1];
-                        List<string> messages = CloseMessageBoxes(() => Call(form, "YMinMaxTextBox_Leave", yMin, EventArgs.Empty));
+                        List<string> messages = MessageBoxes.Close(() => Call(form, "YMinMaxTextBox_Leave", yMin, EventArgs.Empty));
                         Assert.Equal(new List<string> { "Illegal Y Min / Y Max value!\r\nY Min must be a number below Y Max." }, messages);
                         Assert.Equal("-5", yMin.Text);
                         Assert.Equal("50", yMax.Text);
@@ -274,26 +274,5 @@ namespace DOP4.Tests
             }
         }
 
-        /// <summary>
-        /// Closes every message box the code shows while it runs and keeps their texts.
-        /// </summary>
-        static List<string> CloseMessageBoxes(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
     }
 }

@@ -77,27 +77,6 @@ namespace DOP4.Tests
             return Field<TextBox[]>(form, "m_WeightTypeChannelTextBoxes")[channel];
         }
 
-        /// <summary>
-        /// Closes every message box the code shows while it runs and keeps their texts.
-        /// </summary>
-        static List<string> CloseMessageBoxes(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
 
         [Fact]
         public void ChannelShowsStreamedNetAndGrossWeight()
@@ -204,7 +183,7 @@ namespace DOP4.Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
-                List<string> messages = CloseMessageBoxes(() => ConnectAtStartUp(form, LanBus(StandIn.FreePort(), 0)));
+                List<string> messages = MessageBoxes.Close(() => ConnectAtStartUp(form, LanBus(StandIn.FreePort(), 0)));
                 Assert.Equal(new List<string> { "Connection to IP address 127.0.0.1 failed!" }, messages);
                 Assert.Empty(Field<List<ChannelHandler>>(form, "m_Channels"));
                 Assert.Null(WeightBox(form, 0).Tag);
