@@ -266,7 +266,7 @@ namespace DOP4
 		{
 			try
 			{
-				if(this.CommandLabel.Enabled && this.Value_Ok)
+				if(this.CommandLabel.Enabled)
 				{
 					if (usedBox == BoxType.TxtBox)
 					{

@@ -88,6 +88,8 @@ namespace DOP4.Tests
                     Assert.Equal("", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("3", Read(device, "FL"));
 
+                    // An out-of-range value typed right after an illegal one is refused too.
+                    Assert.Equal("Illegal 'Filter Value' value", MessageBoxes.MessageOf(() => Box(dialog, "FL").Text = "x"));
                     Box(dialog, "FL").Text = "12";
                     Assert.Equal("Filter Value value is out of range!\r\nValid range is 0 to 9", MessageBoxes.MessageOf(() => Click(dialog, "WriteButton_Click")));
                     Assert.Equal("3", Read(device, "FL"));
