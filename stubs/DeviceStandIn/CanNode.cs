@@ -152,7 +152,7 @@ namespace DeviceStandIn
 
             string[] entry;
             Module module = Program.GetModule(subAddress);
-            if (!m_Objects.TryGetValue((baseIndex << 8) | subIndex, out entry) || !(module.Values.ContainsKey(entry[1]) || IsWeight(entry[1])))
+            if (!m_Objects.TryGetValue((baseIndex << 8) | subIndex, out entry) || !(module.Values.ContainsKey(entry[1]) || Program.IsComputed(entry[1]) || IsWeight(entry[1])))
             {
                 m_ErrorCodes[subAddress] = m_ErrorNotImplemented;
                 Reply(0x80, index, subIndex, m_AbortNoObject);
@@ -167,7 +167,9 @@ namespace DeviceStandIn
             else if (cs == 0x23 && access.Contains("W"))
             {
                 // A command with no value is an action: it is done, nothing is stored.
-                lock (module)
+                if (Program.IsComputed(cmd))
+                    Program.Calibrate(module, cmd);
+                else lock (module)
                 {
                     if (module.Values[cmd] != "")
                         module.Values[cmd] = value.ToString(CultureInfo.InvariantCulture);
@@ -182,16 +184,22 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// GN and GG take the next sample as a float; ID and IV are hex digit pairs in text order
-        /// ("1410" is 0x14, 0x10); every other value is an integer.
+        /// GN and GG take the next sample as a float, GA the average as a float, GS the raw sample;
+        /// ID and IV are hex digit pairs in text order ("1410" is 0x14, 0x10); every other value
+        /// is an integer.
         /// </summary>
         static bool ReadValue(Module module, string cmd, out int answer)
         {
             if (IsWeight(cmd))
             {
                 Sample sample = Program.NextSample(module);
-                float weight = (cmd == "GN" ? sample.Net : sample.Gross) / (float)Math.Pow(10, Program.GetDecimals(module));
+                float weight = (cmd == "GA" ? Program.Average(module) : cmd == "GN" ? sample.Net : sample.Gross) / (float)Math.Pow(10, Program.GetDecimals(module));
                 answer = BitConverter.ToInt32(BitConverter.GetBytes(weight), 0);
+                return true;
+            }
+            if (cmd == "GS")
+            {
+                answer = (int)Program.RawSample(module);
                 return true;
             }
             lock (module)
@@ -208,7 +216,7 @@ namespace DeviceStandIn
 
         static bool IsWeight(string cmd)
         {
-            return cmd == "GN" || cmd == "GG";
+            return cmd == "GN" || cmd == "GG" || cmd == "GA";
         }
 
         /// <summary>

@@ -184,17 +184,74 @@ namespace DeviceStandIn
                 float gross = m_Weights[module.Step];
                 module.Step = (module.Step + 1) % m_Weights.Length;
 
-                float tare;
-                string tareStr;
-                if (!module.Values.TryGetValue("SP", out tareStr) || !float.TryParse(tareStr, NumberStyles.Float, CultureInfo.InvariantCulture, out tare))
-                    tare = 0;
-
                 float divisor = (float)Math.Pow(10, GetDecimals(module));
                 Sample sample;
                 sample.Gross = (long)Math.Round(gross * divisor);
-                sample.Net   = (long)Math.Round((gross - tare) * divisor);
+                sample.Net   = (long)Math.Round((gross - Tare(module)) * divisor);
                 return sample;
             }
+        }
+
+        static float Tare(Module module)
+        {
+            float tare;
+            string tareStr;
+            if (!module.Values.TryGetValue("SP", out tareStr) || !float.TryParse(tareStr, NumberStyles.Float, CultureInfo.InvariantCulture, out tare))
+                tare = 0;
+            return tare;
+        }
+
+        /// <summary>
+        /// Commands the module computes instead of holding: GS, GA, CZ and CG.
+        /// </summary>
+        public static bool IsComputed(string cmd)
+        {
+            return cmd == "GS" || cmd == "GA" || cmd == "CZ" || cmd == "CG";
+        }
+
+        /// <summary>
+        /// GS: the raw AD sample of the next weight. The load cell maps the gross counts through
+        /// the calibration the module was seeded with (AZ at no load, AG more for each CV counts),
+        /// e.g. 100.00 gives 12000 + 10000 * 480000 / 10000 = 492000; a calibration changes AZ and
+        /// AG but not the load cell.
+        /// </summary>
+        public static long RawSample(Module module)
+        {
+            long gross = NextSample(module).Gross;
+            long zero, gain, value;
+            string str;
+            long.TryParse(m_Seed.TryGetValue("AZ", out str) ? str : "0", out zero);
+            long.TryParse(m_Seed.TryGetValue("AG", out str) ? str : "1", out gain);
+            long.TryParse(m_Seed.TryGetValue("CV", out str) ? str : "1", out value);
+            return zero + (value == 0 ? gross : gross * gain / value);
+        }
+
+        /// <summary>
+        /// GA: the average net weight in counts of the last measuring cycle, the samples from SD
+        /// to SD + MT ms after the last start or trigger (SA, TR), one sample every
+        /// Link.m_StreamInterval ms along the weight sequence.
+        /// </summary>
+        public static long Average(Module module)
+        {
+            lock (module)
+            {
+                int first = GetInt(module, "SD") / Link.m_StreamInterval;
+                int count = Math.Max(1, GetInt(module, "MT") / Link.m_StreamInterval);
+                float sum = 0;
+                for (int i = first; i < first + count; i++)
+                    sum += m_Weights[i % m_Weights.Length];
+                return (long)Math.Round((sum / count - Tare(module)) * Math.Pow(10, GetDecimals(module)));
+            }
+        }
+
+        /// <summary>
+        /// CZ takes the present raw sample into AZ, CG into AG.
+        /// </summary>
+        public static void Calibrate(Module module, string cmd)
+        {
+            long raw = RawSample(module);
+            lock (module)
+                module.Values[cmd == "CZ" ? "AZ" : "AG"] = raw.ToString(CultureInfo.InvariantCulture);
         }
 
         public static int GetDecimals(Module module)
@@ -241,7 +298,7 @@ namespace DeviceStandIn
     class Link
     {
         const char CHAR13 = '\r';
-        const int m_StreamInterval = 20;
+        public const int m_StreamInterval = 20;
 
         Stream m_Stream;
         Module m_Module;        // Selected with "OP n", none after "CL".
@@ -362,8 +419,15 @@ namespace DeviceStandIn
                         Reply("OK");
                         return;
                     case "CZ": case "CG":
-                        // Calibration is taken as done; "CZ value" stays unknown (ERR).
+                        // "CZ value" stays unknown (ERR).
+                        Program.Calibrate(m_Module, line);
                         Reply("OK");
+                        return;
+                    case "GS":
+                        Reply(line + Program.RawSample(m_Module));
+                        return;
+                    case "GA":
+                        Reply(line + Program.FormatCounts(Program.Average(m_Module), Program.GetDecimals(m_Module), true));
                         return;
                     case "LC":
                         lock (m_Module)

@@ -39,8 +39,8 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// A value as a number: GN and GG take a sample (counts), RS the status of one, an action
-        /// reads 0; false for a command the module does not hold.
+        /// A value as a number: GN and GG take a sample (counts), RS the status of one, GS and GA
+        /// are computed (Program), an action reads 0; false for a command the module does not hold.
         /// </summary>
         public static bool Read(Module module, string cmd, out int value)
         {
@@ -49,6 +49,11 @@ namespace DeviceStandIn
             {
                 Sample sample = Program.NextSample(module);
                 value = (int)(cmd == "GN" ? sample.Net : cmd == "GG" ? sample.Gross : Status(sample.Net));
+                return true;
+            }
+            if (cmd == "GS" || cmd == "GA")
+            {
+                value = (int)(cmd == "GS" ? Program.RawSample(module) : Program.Average(module));
                 return true;
             }
             lock (module)
@@ -69,11 +74,16 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Stores a value, or runs an action (a command held without a value); false for a command
+        /// Stores a value, or runs an action (a command held without a value, or CZ and CG); false for a command
         /// the module does not hold.
         /// </summary>
         public static bool Write(Module module, string cmd, int value)
         {
+            if (cmd == "CZ" || cmd == "CG")
+            {
+                Program.Calibrate(module, cmd);
+                return true;
+            }
             lock (module)
             {
                 string str;

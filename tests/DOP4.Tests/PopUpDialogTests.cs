@@ -124,6 +124,9 @@ namespace DOP4.Tests
                     Click(dialog, "CalibrateEnableCheckBox_Click");
                     Assert.Equal("1", Read(device, "CE"));
                     Assert.True(Field<Button>(dialog, "CalGainButton").Enabled);
+                    // Calibrate Zero takes the present raw sample (100.00 to 400.00) as AZ.
+                    Click(dialog, "CalibrateButton_Click", Field<Button>(dialog, "CalZeroButton"));
+                    Assert.Contains(Box(dialog, "AZ").Text, new[] { "492000", "972000", "1452000", "1932000" });
 
                     points[1].TextBox1.Text = "2.00000";
                     points[1].TextBox2.Text = "20000";

@@ -104,7 +104,7 @@ namespace DOP4.Tests
 
 
         [Fact]
-        public void DisplayPanelShowsNetGrossAndErrorForACommandTheModuleLacks()
+        public void DisplayPanelShowsNetGrossAndAverage()
         {
             WithDevices((form, devices) =>
             {
@@ -116,12 +116,12 @@ namespace DOP4.Tests
                     Assert.True(WaitFor(() => weight.Text == "   70.00"), weight.Text);
                     Field<RadioButton>(panel, "GrossRadioButton").Checked = true;
                     Assert.True(WaitFor(() => weight.Text == "  100.00"), weight.Text);
-                    // The stand-in knows no GA and answers ERR.
+                    // The stand-in's average of the samples 100 to 300 ms after the start, less the tare
                     Field<RadioButton>(panel, "AverageRadioButton").Checked = true;
-                    Assert.True(WaitFor(() => weight.Text == "   ERROR"), weight.Text);
+                    Assert.True(WaitFor(() => weight.Text == "  220.00"), weight.Text);
                     panel.Close();
                 }
-            }, "100");
+            }, "100,200,300,400");
         }
 
         [Fact]
@@ -221,24 +221,24 @@ namespace DOP4.Tests
         public void CountingShowsItemsAndItsSetupCalibratesFromTheRawSamples()
         {
             CountingSettingsInfo saved = CountingSettings.GetCountingSettings();
-            CountingSettings.emptySampleValue = 120;
-            CountingSettings.oneLoadedItemSampleValue = 50;
+            CountingSettings.emptySampleValue = 12000;
+            CountingSettings.oneLoadedItemSampleValue = 2400;
             CountingSettings.textItemUnitsField = "Pcs";
             try
             {
                 WithDevices((form, devices) =>
                 {
+                    // The stand-in's raw sample GS of 0.00 is 12000, of 100.00 492000.
                     Device device = devices[0];
-                    Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "5120"));
                     using (CountingItems panel = New<CountingItems>(device, 0))
                     {
                         panel.Show();
                         Label items = Field<Label>(panel, "ItemsLabel");
-                        Assert.True(WaitFor(() => items.Text == "100"), items.Text);
+                        Assert.True(WaitFor(() => items.Text == "200"), items.Text);
                         Assert.Equal("Pcs", Field<Label>(panel, "UnitsLabel").Text);
 
-                        // Setup: 0 items is refused, then 100 items are taken from GS 120 empty
-                        // and GS 2620 loaded, 25 each.
+                        // Setup: 0 items is refused, then 100 items are taken from the scale
+                        // empty (0.00) and loaded (100.00), 4800 each.
                         string refused = null;
                         Exception failure = null;
                         using (System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 100 })
@@ -252,9 +252,10 @@ namespace DOP4.Tests
                                     refused = MessageBoxes.MessageOf(() => Field<TextBox>(calib, "ItemsValueTextBox").Text = "0");
                                     Field<TextBox>(calib, "ItemsValueTextBox").Text = "100";
                                     Click(calib, "GetItemsValueButton_Click");
-                                    Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "120"));
+                                    string gross = "";
+                                    for (int i = 0; i < 3 && !gross.Contains("100"); i++)
+                                        Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GG", out gross));
                                     Click(calib, "CalibrateAllZeroButton_Click");
-                                    Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "2620"));
                                     Click(calib, "CalibrateNumberOfItemsButton_Click");
                                     Click(calib, "ExitButton_Click");
                                 }
@@ -269,13 +270,11 @@ namespace DOP4.Tests
                         }
                         Assert.Null(failure);
                         Assert.Equal("Items value out of range!", refused);
-                        Assert.Equal(25, CountingSettings.oneLoadedItemSampleValue);
-
-                        Assert.Equal(DeviceResult.Ok, device.WriteCommandValue("GS", "5120"));
-                        Assert.True(WaitFor(() => items.Text == "200"), items.Text);
+                        Assert.Equal(4800, CountingSettings.oneLoadedItemSampleValue);
+                        Assert.True(WaitFor(() => items.Text == "100"), items.Text);
                         panel.Close();
                     }
-                }, "100");
+                }, "0,100");
             }
             finally
             {
