@@ -132,7 +132,8 @@ namespace DOP4
             TextBox weightTextBox = m_WeightTextBox;
             try
             {
-                m_Parent.BeginInvoke((MethodInvoker)delegate { weightTextBox.Text = text; });
+                // Not once the channel is removed or shown in other boxes meanwhile
+                m_Parent.BeginInvoke((MethodInvoker)delegate { if (weightTextBox != null && weightTextBox == m_WeightTextBox) weightTextBox.Text = text; });
             }
             catch
             {

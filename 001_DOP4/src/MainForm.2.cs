@@ -967,6 +967,7 @@ namespace DOP4
               {
                   channelHandler.StopAuto();
               }
+              channelHandler.SetAdd4ViewWeightChannelTextBox(null, null, null);
             }
             foreach (DeviceToChannel deviceToChannel in m_DevicesToChannels)
             {

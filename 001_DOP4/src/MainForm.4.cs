@@ -100,6 +100,7 @@ namespace DOP4
                 m_WeightChannelTextBoxes[channel].Tag = null;
                 m_ChannelGroupBoxes[channel].Tag = null;
                 m_ScopeEnabledCheckBoxes[channel].Tag = null;
+                m_ScopeEnabledCheckBoxes[channel].Checked = false;
                 m_WeightChannelTextBoxes[channel].Text = "";
                 m_WeightTypeChannelTextBoxes[channel].Text = "";
                 m_ChannelGroupBoxes[channel].Text = "Channel " + (channel + 1);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
@@ -66,7 +67,8 @@ namespace DOP4
             }
             else if (stream != null)
             {
-                // A device file read ends only with the next byte; the thread then sees the change
+                // The read thread waits for the device file's bytes no longer than m_ReadTimeOut
+                // (Readable) and reads no more once it sees the change
                 stream.Close();
             }
             m_ReadThread = null;
@@ -90,11 +92,14 @@ namespace DOP4
         {
             Stream stream = m_Stream;
             byte[] buffer = new byte[2048];
+            int file = (stream is FileStream) ? (int)((FileStream)stream).SafeFileHandle.DangerousGetHandle() : -1;
 
             while (stream == m_Stream)
             {
                 try
                 {
+                    if (file >= 0 && (!Readable(file) || stream != m_Stream))
+                        continue;
                     int count = stream.Read(buffer, 0, buffer.Length);
                     if (count > 0 && stream == m_Stream)
                     {
@@ -120,6 +125,25 @@ namespace DOP4
                     return;
                 }
             }
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct PollFd
+        {
+            public int Fd;
+            public short Events;
+            public short REvents;
+        }
+
+        [DllImport("libc")]
+        private static extern int poll([In, Out] PollFd[] fds, uint count, int timeout);
+
+        // A device file has no read timeout: this waits for its bytes as long as the port's
+        // ReadTimeout. A closed file counts as readable, so its read fails.
+        private static bool Readable(int file)
+        {
+            PollFd[] fds = { new PollFd { Fd = file, Events = 1 } };     // POLLIN
+            return poll(fds, 1, m_ReadTimeOut) != 0;
         }
 
         // SerialError and CommErrorFlags share their bit values

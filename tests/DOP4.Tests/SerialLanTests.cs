@@ -52,18 +52,24 @@ namespace DOP4.Tests
         }
 
         [Fact]
-        public void ComPortDeviceOnAPtyIsIdentifiedAndRead()
+        public void ComPortDeviceOnAPtyIsIdentifiedReadAndOpenedAgain()
         {
             using (StandIn standIn = new StandIn(serial: true))
             using (MainForm form = new MainForm())
             {
                 DeviceManager manager = new DeviceManager(form);
-                Device device = Create(manager, new PortInfo { hardwareType = HardwareType.ComPort, comPort = standIn.ProgramPath, comBaudRate = 9600 });
+                PortInfo portInfo = new PortInfo { hardwareType = HardwareType.ComPort, comPort = standIn.ProgramPath, comBaudRate = 9600 };
+                Device device = Create(manager, portInfo);
                 string value;
 
                 Assert.Equal("DAD141", device.GetDeviceName());
                 Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GG", out value));
                 Assert.Contains(float.Parse(value), new float[] { 100, 200, 300, 400 });
+                Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
+
+                // Closed and opened again, the port receives the reply to its first command.
+                device = Create(manager, portInfo);
+                Assert.Equal("DAD141", device.GetDeviceName());
                 Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
             }
         }
