@@ -192,8 +192,8 @@ namespace DeviceStandIn
         {
             if (IsWeight(cmd))
             {
-                Sample sample = Program.NextSample(module);
-                float weight = (cmd == "GA" ? Program.Average(module) : cmd == "GN" ? sample.Net : sample.Gross) / (float)Math.Pow(10, Program.GetDecimals(module));
+                long counts = (cmd == "GA") ? Program.Average(module) : (cmd == "GN") ? Program.NextSample(module).Net : Program.NextSample(module).Gross;
+                float weight = counts / (float)Math.Pow(10, Program.GetDecimals(module));
                 answer = BitConverter.ToInt32(BitConverter.GetBytes(weight), 0);
                 return true;
             }

@@ -74,8 +74,8 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Stores a value, or runs an action (a command held without a value, or CZ and CG); false for a command
-        /// the module does not hold.
+        /// Stores a value, or runs an action (a command held without a value, or CZ and CG); false
+        /// for a command the module does not hold.
         /// </summary>
         public static bool Write(Module module, string cmd, int value)
         {
