@@ -40,7 +40,6 @@ namespace DOP4
         ScopeControl.Cursors[i].Visible = true;
       ScopeControl.XAxis.Max.AutoScale = false;
       PageLengthComboBox.SelectedIndex = ConfigurationData.samplePageLengthIndexAver;
-      WaitTriggerResetCheckBox.Checked = ConfigurationData.waitTriggerReset;
       m_ChannelHandler.SetParentStatData(this, StatViewType.GaView, ScopeControl, NettoWeightTextBox);
       // The stream's sample times follow the device's update rate
       m_Device.UpdateScanrateComport();
@@ -763,7 +762,6 @@ namespace DOP4
       StopWaitTrigger();
       if (m_AverageCalculator != null)
         m_AverageCalculator.Close();
-      ConfigurationData.waitTriggerReset = WaitTriggerResetCheckBox.Checked;
       m_ChannelHandler.SetParentStatData(null, StatViewType.GaView, null, null);
     }
 

@@ -139,11 +139,12 @@ namespace DOP4
         private static extern int poll([In, Out] PollFd[] fds, uint count, int timeout);
 
         // A device file has no read timeout: this waits for its bytes as long as the port's
-        // ReadTimeout. A closed file counts as readable, so its read fails.
+        // ReadTimeout. A closed file counts as readable, so its read fails; an interrupted
+        // poll (-1) does not, so the thread polls again.
         private static bool Readable(int file)
         {
             PollFd[] fds = { new PollFd { Fd = file, Events = 1 } };     // POLLIN
-            return poll(fds, 1, m_ReadTimeOut) != 0;
+            return poll(fds, 1, m_ReadTimeOut) > 0;
         }
 
         // SerialError and CommErrorFlags share their bit values

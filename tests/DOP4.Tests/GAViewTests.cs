@@ -77,7 +77,7 @@ namespace DOP4.Tests
         static void InGAView(Action<GAView, Device> action)
         {
             ConfigurationData.samplePageLengthIndexAver = 0;        // 100 ms
-            ConfigurationData.waitTriggerReset = false;
+            ConfigurationData.waitTriggerReset = true;              // the main window's box, not the view's
             using (StandIn standIn = new StandIn("100,200,300,400,500"))
             using (MainForm form = new MainForm())
             {
@@ -143,6 +143,7 @@ namespace DOP4.Tests
                 string statistics = Field<TextBox>(view, "StatisticsTextBox").Text;
                 Assert.Contains("Count: 3\r\nMean: 350.00\r\nStd. dev.: 100.00\r\nMin: 250.00\r\nMax: 450.00", statistics);
             });
+            Assert.True(ConfigurationData.waitTriggerReset);
         }
 
         [Fact]
