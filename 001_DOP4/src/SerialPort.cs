@@ -51,7 +51,9 @@ namespace DOP4
                 // Mono opens no pseudo terminal (its DTR ioctl fails there): the device file is used as it is
                 m_Stream = new FileStream(m_Port.PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             }
-            m_ReadThread = new Thread(ReadThread);
+            // Taking a FileStream's handle drops its buffer: done here, before any write, not beside one
+            int file = (m_Stream is FileStream) ? (int)((FileStream)m_Stream).SafeFileHandle.DangerousGetHandle() : -1;
+            m_ReadThread = new Thread(() => ReadThread(file));
             m_ReadThread.IsBackground = true;
             m_ReadThread.Start();
         }
@@ -88,11 +90,10 @@ namespace DOP4
 
 
         /****************************************************************************************/
-        private void ReadThread()
+        private void ReadThread(int file)
         {
             Stream stream = m_Stream;
             byte[] buffer = new byte[2048];
-            int file = (stream is FileStream) ? (int)((FileStream)stream).SafeFileHandle.DangerousGetHandle() : -1;
 
             while (stream == m_Stream)
             {
