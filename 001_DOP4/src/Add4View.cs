@@ -13,7 +13,6 @@ namespace DOP4
     /// </summary>
     public partial class Add4View : Form
     {
-        private static readonly int[] m_PageLengths = { 100, 200, 300, 600, 1000, 2000, 3000, 6000, 10000, 20000, 30000, 60000 };
 
         private List<ChannelHandler> m_Channels;
         private NetOrGros m_NetOrGros;
@@ -27,7 +26,7 @@ namespace DOP4
         {
             m_Channels = channels;
             m_NetOrGros = netOrGros;
-            m_PageLength = m_PageLengths[samplePageLengthIndex];
+            m_PageLength = ConfigurationData.pageLengths[samplePageLengthIndex];
 
             InitializeComponent();
             TextBox[] weightTypeTextBoxes = { WeightType1TextBox, WeightType2TextBox, WeightType3TextBox, WeightType4TextBox };

@@ -15,6 +15,7 @@ namespace DOP4
         public static bool useNetWeight;
         public static bool usePopUps;
         public static int samplePageLengthIndex;
+        public static readonly int[] pageLengths = { 100, 200, 300, 600, 1000, 2000, 3000, 6000, 10000, 20000, 30000, 60000 };  // ms, by a page length index
         public static int samplePagesIndex;
         public static int sampleEveryIndex;
         public static int samplesPrPageIndex;

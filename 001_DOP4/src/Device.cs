@@ -249,6 +249,12 @@ namespace DOP4
         public void SetDeviceStopped(bool stopped)       { m_DeviceStopped = stopped; }
         public NetOrGros GetTempNetOrGross()             { return m_TempNetOrGross; }
 
+        // ms between polls: the module's update rate, but not faster than every 20 ms
+        public int GetPollInterval()
+        {
+            return m_SamplesPrSecond > 0 ? System.Math.Max(20, (int)(1000 / m_SamplesPrSecond)) : 100;
+        }
+
         // 10 to the power of a device's decimal point, 1 without a device
         internal static float DecimalPointDivisor(Device device)
         {

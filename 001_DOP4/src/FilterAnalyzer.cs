@@ -15,7 +15,6 @@ namespace DOP4
     /// </summary>
     public partial class FilterAnalyzer : Form
     {
-        private static readonly int[] m_PageLengths = { 100, 200, 300, 600, 1000, 2000, 3000, 6000, 10000, 20000, 30000, 60000 };
         private const int m_MaxFilterValue = 9;
 
         private Device m_Device;
@@ -38,7 +37,7 @@ namespace DOP4
         {
             m_Device = device;
             m_RecordedScopeData = recordedScopeData;
-            m_PageLength = m_PageLengths[samplePageLengthIndex];
+            m_PageLength = ConfigurationData.pageLengths[samplePageLengthIndex];
             m_NetOrGros = netOrGros;
             m_CursorStart = cursorStart;
             m_CursorEnd = cursorEnd;
@@ -121,8 +120,7 @@ namespace DOP4
             m_CursorEnd = 0;
             RecordButton.Enabled = false;
             ResultsTextBox.Text = "Recording " + m_PageLength + " ms ...";
-            float samplesPrSecond = m_Device.GetSamplesPrSecond();
-            RecordTimer.Interval = samplesPrSecond > 0 ? Math.Max(20, (int)(1000 / samplesPrSecond)) : 100;
+            RecordTimer.Interval = m_Device.GetPollInterval();
             m_Clock.Restart();
             RecordTimer.Start();
         }

@@ -43,15 +43,14 @@ namespace DOP4
         /// </summary>
         public void RecordChannelData(int channel, Device device, float[] inputData, double[] inputTime)
         {
-            int decimals;
-            int.TryParse(device.GetDecimalPoint(), out decimals);
+            double decimalPointDivisor = Device.DecimalPointDivisor(device);
             lock (m_RecordLock)
             {
                 for (int i = 0; i < inputData.Length && m_ChannelRecording[channel]; i++)
                 {
                     if (!m_ChannelTriggered[channel])
                     {
-                        if ((m_MasterTriggerIndex >= 0 && m_MasterTriggerIndex != channel) || !TriggerPassed(channel, (int)Math.Round(inputData[i] * Math.Pow(10, decimals))))
+                        if ((m_MasterTriggerIndex >= 0 && m_MasterTriggerIndex != channel) || !TriggerPassed(channel, (int)Math.Round(inputData[i] * decimalPointDivisor)))
                         {
                             continue;
                         }

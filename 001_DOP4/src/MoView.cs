@@ -12,7 +12,6 @@ namespace DOP4
     /// </summary>
     public partial class MoView : Form
     {
-        private static readonly int[] m_PageLengths = { 100, 200, 300, 600, 1000, 2000, 3000, 6000, 10000, 20000, 30000, 60000 };
 
         private Device m_Device;
         private int m_PageLength;
@@ -33,7 +32,7 @@ namespace DOP4
         private MoView(Device device, int samplePageLengthIndex)
         {
             m_Device = device;
-            m_PageLength = m_PageLengths[samplePageLengthIndex];
+            m_PageLength = ConfigurationData.pageLengths[samplePageLengthIndex];
 
             InitializeComponent();
             this.Text += " for " + m_Device.GetDeviceName();
@@ -51,9 +50,7 @@ namespace DOP4
             if (m_Device.ReadCommandValue("NT", out value) == DeviceResult.Ok && int.TryParse(value, out m_NoMotionTime))
                 NoMotionTimeTextBox.Text = value;
 
-            // Polled at the module's update rate, but not faster than every 20 ms.
-            float samplesPrSecond = m_Device.GetSamplesPrSecond();
-            ShowReadingsTimer.Interval = samplesPrSecond > 0 ? Math.Max(20, (int)(1000 / samplesPrSecond)) : 100;
+            ShowReadingsTimer.Interval = m_Device.GetPollInterval();
             m_Clock.Start();
             ShowReadingsTimer.Start();
         }
@@ -82,7 +79,7 @@ namespace DOP4
             // range since the last move is a new move, and NT runs again from there.
             m_StillMin = Math.Min(m_StillMin, weight);
             m_StillMax = Math.Max(m_StillMax, weight);
-            if (m_StillMax - m_StillMin > m_NoMotionRange / Math.Pow(10, int.Parse(m_Device.GetDecimalPoint())))
+            if (m_StillMax - m_StillMin > m_NoMotionRange / (double)Device.DecimalPointDivisor(m_Device))
             {
                 m_StillMin = weight;
                 m_StillMax = weight;

@@ -167,7 +167,7 @@ namespace DeviceStandIn
             else if (cs == 0x23 && access.Contains("W"))
             {
                 // A command with no value is an action: it is done, nothing is stored.
-                if (Program.IsComputed(cmd))
+                if (cmd == "CZ" || cmd == "CG")
                     Program.Calibrate(module, cmd);
                 else lock (module)
                 {
