@@ -5,24 +5,15 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
     public class CommandsTests
     {
-        static object Get(object owner, string field)
-        {
-            return owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        static void Call(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
         static ListViewItem Item(CommandSelector selector, string command)
         {
-            return ((ListView)Get(selector, "CommandsListView")).Items.Cast<ListViewItem>().Single(i => i.Text == command);
+            return ((ListView)Field<object>(selector, "CommandsListView")).Items.Cast<ListViewItem>().Single(i => i.Text == command);
         }
 
         /// <summary>
@@ -110,11 +101,11 @@ namespace DOP4.Tests
                     Application.DoEvents();
                     Item(selector, "FL").Selected = true;
 
-                    List<string> messages = Drive(() => Call(selector, "EditButton_Click"), edit =>
+                    List<string> messages = Drive(() => Click(selector, "EditButton_Click"), edit =>
                     {
                         Assert.IsType<EditCommandValue>(edit);
-                        ((TextBox)Get(edit, "CommandValueTextBox")).Text = "7";
-                        ((Button)Get(edit, "OkButton")).PerformClick();
+                        ((TextBox)Field<object>(edit, "CommandValueTextBox")).Text = "7";
+                        ((Button)Field<object>(edit, "OkButton")).PerformClick();
                     });
 
                     string value;
@@ -142,10 +133,10 @@ namespace DOP4.Tests
                     Item(selector, "FL").Selected = true;
 
                     bool stillOpen = false;
-                    List<string> messages = Drive(() => Call(selector, "EditButton_Click"), edit =>
+                    List<string> messages = Drive(() => Click(selector, "EditButton_Click"), edit =>
                     {
-                        ((TextBox)Get(edit, "CommandValueTextBox")).Text = "12";
-                        ((Button)Get(edit, "OkButton")).PerformClick();
+                        ((TextBox)Field<object>(edit, "CommandValueTextBox")).Text = "12";
+                        ((Button)Field<object>(edit, "OkButton")).PerformClick();
                         stillOpen = edit.Visible;
                         edit.Close();
                     });
@@ -177,13 +168,13 @@ namespace DOP4.Tests
                     Item(selector, "NS").Selected = true;
 
                     string readAddress = null, writtenAddress = null;
-                    List<string> messages = Drive(() => Call(selector, "EditButton_Click"), settings =>
+                    List<string> messages = Drive(() => Click(selector, "EditButton_Click"), settings =>
                     {
-                        ListView slot0 = (ListView)Get(settings, "Slot0ParametersListView");
+                        ListView slot0 = (ListView)Field<object>(settings, "Slot0ParametersListView");
                         readAddress = slot0.Items[1].SubItems[1].Text;
                         slot0.Items[1].Selected = true;
-                        ((TextBox)Get(settings, "FieldValueTextBox")).Text = "42";
-                        Call(settings, "ParameterValueSaveButton_Click");
+                        ((TextBox)Field<object>(settings, "FieldValueTextBox")).Text = "42";
+                        Click(settings, "ParameterValueSaveButton_Click");
                         writtenAddress = slot0.Items[1].SubItems[1].Text;
                         settings.Close();
                     });

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -18,20 +19,6 @@ namespace DOP4.Tests
     public class GAViewTests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        // Also a field of the base class, e.g. of CheckWeigherParams for its DAS72 kind
-        static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Private) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, Private).GetValue(owner);
-        }
-
-        static void Call(object owner, string name)
-        {
-            owner.GetType().GetMethod(name, Private).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
 
         static void WaitFor(Func<bool> condition)
         {
@@ -91,7 +78,7 @@ namespace DOP4.Tests
                 configurationInfo.LoadRecentSelectedDevicesAtStartUp = true;
                 configurationInfo.LoadRecentSelectedChannelsAtStartUp = true;
                 field.SetValue(form, configurationInfo);
-                form.GetType().GetMethod("StartDeviceSelectorTimer_Tick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                Click(form, "StartDeviceSelectorTimer_Tick");
 
                 Button gaButton = Field<Button>(form, "GAViewChannel1Button");
                 Assert.Equal("Average", gaButton.Text);
@@ -160,8 +147,8 @@ namespace DOP4.Tests
                 {
                     SetCursors(view, 0, 20, 40);
                     RecordSoftTriggered(view);
-                    InDialog<DataStorageAverage>(() => Call(view, "DataStorageButton_Click"),
-                        storage => storage.GetType().GetMethod("SaveFiles", Private).Invoke(storage, new object[] { Path.Combine(directory, "ga.csv") }));
+                    InDialog<DataStorageAverage>(() => Click(view, "DataStorageButton_Click"),
+                        storage => Call(storage, "SaveFiles", Path.Combine(directory, "ga.csv")));
                     Assert.Equal(new[] { "ga_AV.csv", "ga_CH1.csv", "ga_CH2.csv", "ga_CH3.csv" }, Directory.GetFiles(directory).Select(Path.GetFileName).OrderBy(f => f));
                     Assert.StartsWith("250.00;", File.ReadAllLines(Path.Combine(directory, "ga_AV.csv")).Single());
 
@@ -169,8 +156,8 @@ namespace DOP4.Tests
                     SetCursors(view, 0, 60, 80);
                     RecordSoftTriggered(view);
                     Assert.Equal(450, Field<RecordedScopeData>(view, "m_CalculatedAverageData").inputData[0]);
-                    InDialog<DataStorageAverage>(() => Call(view, "DataStorageButton_Click"),
-                        storage => storage.GetType().GetMethod("LoadFiles", Private).Invoke(storage, new object[] { Directory.GetFiles(directory) }));
+                    InDialog<DataStorageAverage>(() => Click(view, "DataStorageButton_Click"),
+                        storage => Call(storage, "LoadFiles", (object)Directory.GetFiles(directory)));
                     RecordedScopeData average = Field<RecordedScopeData>(view, "m_CalculatedAverageData");
                     Assert.Equal(new float[] { 250, 250 }, average.inputData);
                     Assert.Equal(new float[] { 20, 40 }, average.inputTime);
@@ -190,7 +177,7 @@ namespace DOP4.Tests
             InGAView((view, device) =>
             {
                 bool saved = false;
-                InDialog<CheckWeigherParams>(() => Call(view, "CheckWeigherButton_Click"), checkWeigher =>
+                InDialog<CheckWeigherParams>(() => Click(view, "CheckWeigherButton_Click"), checkWeigher =>
                 {
                     // The stand-in is a DAD141
                     Assert.IsType<CheckWeigherParamsDAS72>(checkWeigher);
@@ -221,7 +208,7 @@ namespace DOP4.Tests
                 Button write = Field<Button>(view, "WriteSettingsButton");
                 Button save = Field<Button>(view, "SaveSettingsButton");
                 SetCursors(view, 0, 120, 300);
-                view.GetType().GetMethod("ScopeControl_MouseUp", Private).Invoke(view, new object[] { null, null });
+                Call(view, "ScopeControl_MouseUp", null, null);
                 Assert.True(write.Enabled);
                 write.PerformClick();
                 Assert.False(write.Enabled);

@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Peak.Can.Basic;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -22,16 +22,6 @@ namespace DOP4.Tests
             PortInfo portInfo = new PortInfo { hardwareType = HardwareType.LanBus, ipAddressStr = "127.0.0.1", comPort = standIn.TcpPort.ToString() };
             Assert.Equal(DeviceResult.DeviceCreated, manager.CreateDevice(portInfo, out device));
             return device;
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
         static bool WaitFor(Func<bool> condition)

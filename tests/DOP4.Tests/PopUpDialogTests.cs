@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -22,16 +23,6 @@ namespace DOP4.Tests
             PortInfo portInfo = new PortInfo { hardwareType = HardwareType.LanBus, ipAddressStr = "127.0.0.1", comPort = standIn.TcpPort.ToString() };
             Assert.Equal(DeviceResult.DeviceCreated, manager.CreateDevice(portInfo, out device));
             return device;
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        static void Click(object form, string handler, object sender = null)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
         }
 
         // The box of a command in the dialog's CommandEditInfoList

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -66,16 +67,6 @@ namespace DOP4.Tests
             ConstructorInfo constructor = typeof(T).GetConstructors(Any).First(c => c.GetParameters().Length == args.Length &&
                 c.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select(a => a.GetType())));
             return (T)constructor.Invoke(args);
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         static double[] ScopeY(Scope scope, int channel)

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -17,16 +18,6 @@ namespace DOP4.Tests
     public class RecordingTests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
-        }
-
-        static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, Private | BindingFlags.Public).Invoke(owner, args);
-        }
 
         /// <summary>
         /// Connects a channel to each stand-in, as the device selector does at start-up, runs the

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -16,16 +17,6 @@ namespace DOP4.Tests
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         static readonly HashSet<string> m_Gross = new HashSet<string> { "100.00", "200.00", "300.00", "400.00" };
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
-        }
-
-        static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, Private | BindingFlags.Public).Invoke(owner, args);
-        }
 
         static PortInfo LanBus(int port, int subAddress)
         {

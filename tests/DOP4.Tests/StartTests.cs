@@ -1,7 +1,7 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Ixvotix.PlotLab;
 using Xunit;
+using static DOP4.Tests.Members;
 
 namespace DOP4.Tests
 {
@@ -35,7 +35,7 @@ namespace DOP4.Tests
         {
             using (MainForm form = new MainForm())
             {
-                Scope scope = (Scope)typeof(MainForm).GetField("ScopeControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Scope scope = Field<Scope>(form, "ScopeControl");
                 double* samples = stackalloc double[] { 3, 7, -2, 5 };
 
                 form.Scope_Channel_ChannelDraw(scope, new ChannelDrawEventArgs(1, samples, 4, true));
