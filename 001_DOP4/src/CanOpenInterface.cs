@@ -224,8 +224,12 @@ namespace DOP4
                         // the SDO reply does not compete with streamed PDOs. The timer stays
                         // stopped until StartAutoSend restarts it.
                         m_CAN_PDOR_DataPollTimerContinue = false;
-                        m_CAN_PDOR_DataPollTimer.Stop();
+                        if (m_CAN_PDOR_DataPollTimer != null)
+                        {
+                            m_CAN_PDOR_DataPollTimer.Stop();
+                        }
                         SendNMTStop(address);
+                        m_NMTStartedList[address] = false;
 
                         TPCANMsg testResult;
                         // Only DeviceResult.Ok counts as a device present. The content of the
@@ -261,8 +265,12 @@ namespace DOP4
                     if (m_CANOpened)
                     { // Stop NMT state and wait for read thread as result is returned only in SDO
                         m_CAN_PDOR_DataPollTimerContinue = false;
-                        m_CAN_PDOR_DataPollTimer.Stop();
+                        if (m_CAN_PDOR_DataPollTimer != null)
+                        {
+                            m_CAN_PDOR_DataPollTimer.Stop();
+                        }
                         SendNMTStop(address);
+                        m_NMTStartedList[address] = false;
 
                         TPCANMsg testResult;
                         if (WriteCanCommand(64, 8960, 11, address, subAddress, 0, out testResult, timeOut) == DeviceResult.Ok)
@@ -449,14 +457,14 @@ namespace DOP4
                 if (m_NMTStartedList[address])
                 {
                     SendNMTStop(address);
-                    if (m_CAN_PDOR_DataPollTimer != null)
+                    m_NMTStartedList[address] = false;
+                    if (m_CAN_PDOR_DataPollTimer != null && !m_NMTStartedList.Contains(true))
                     {
-                        // The timer is shared, so stopping any started address halts PDO delivery
-                        // for every address on this port.
+                        // The timer is shared, so it is stopped only when no address on this
+                        // port remains started.
                         m_CAN_PDOR_DataPollTimerContinue = false;
                         m_CAN_PDOR_DataPollTimer.Stop();
                     }
-                    m_NMTStartedList[address] = false;
                 }
                 return DeviceResult.Ok;
             }
@@ -780,9 +788,13 @@ namespace DOP4
                             MakeSDOmsg(cs, (Int16)(index + subAddress), subIndex, value, ref CANMsg, address);
                         }
 
-                        // Reset before Write so that a reply signalled by an earlier SDO nobody
-                        // waited for cannot satisfy this wait.
-                        m_CanOpenReceivedDataEvent.Reset();
+                        // Clear and reset before Write so that a reply queued by an earlier SDO
+                        // nobody waited for can neither satisfy this wait nor stand as its answer.
+                        lock (m_InputCanSDOElementList)
+                        {
+                            m_InputCanSDOElementList.Clear();
+                            m_CanOpenReceivedDataEvent.Reset();
+                        }
                         PCANBasic.Write(m_PCAN_UsbBusPort, ref CANMsg);
                         if (m_CanOpenReceivedDataEvent.WaitOne(timeOutTime))
                         {
