@@ -191,6 +191,7 @@ namespace DOP4
 					if(asInt)
 					{
 						int intValue = int.Parse(((TextBox)(this.CommandObjectBox)).Text);
+						this.Value_Ok = true;
 
 						ValidateRange(intValue, usedBox);
 					}
@@ -200,6 +201,7 @@ namespace DOP4
 						// Scales the decimal to an int for the range check. With an
 						// adjustmentFactor of 100, 1.5 becomes 150.
 						int  intValue   = Convert.ToInt32(floatVal * adjustmentFactor);
+						this.Value_Ok = true;
 						ValidateRange(intValue, usedBox);
 					}
 				}
@@ -266,7 +268,7 @@ namespace DOP4
 		{
 			try
 			{
-				if(this.CommandLabel.Enabled)
+				if(this.CommandLabel.Enabled && this.Value_Ok)
 				{
 					if (usedBox == BoxType.TxtBox)
 					{
