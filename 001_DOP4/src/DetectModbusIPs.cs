@@ -67,17 +67,26 @@ namespace DOP4
             this.s.ReceiveTimeout = 300;
             // The thread starts before sending so replies arriving right after SendTo are not
             // missed.
+            this.Run = true;
             th.Start();
 
-            foreach (ModbusNetworkConn net in NetList)
+            try
             {
-                // Each adapter gets its own id, counting from 1.
-                ModbusFrame mf = ModBusInterface.CreateModBusRequest(id++, -1, 0x3000, (short)2);
-                Byte[] output = mf.ToByteArray();
+                foreach (ModbusNetworkConn net in NetList)
+                {
+                    // Each adapter gets its own id, counting from 1.
+                    ModbusFrame mf = ModBusInterface.CreateModBusRequest(id++, -1, 0x3000, (short)2);
+                    Byte[] output = mf.ToByteArray();
 
-                IPAddress dest = net.BroadCastAddr;
-                IPEndPoint ep = new IPEndPoint(dest, this.m_ModbusPort);
-                this.s.SendTo(output, ep);
+                    IPAddress dest = net.BroadCastAddr;
+                    IPEndPoint ep = new IPEndPoint(dest, this.m_ModbusPort);
+                    this.s.SendTo(output, ep);
+                }
+            }
+            catch
+            {
+                this.Close();
+                throw;
             }
         }
 
@@ -111,9 +120,7 @@ namespace DOP4
             EndPoint ep = new IPEndPoint(IPAddress.Any, this.m_ModbusPort);
             Byte[] buffer = new Byte[2048];
 
-            // Run is set here, not in the constructor, so Close called before the thread reaches
-            // this line could be overwritten.
-            this.Run = true;
+            // Run is set before the thread starts, so Close called early is never overwritten.
             this.m_DummyWaiter.WaitOne(10);
             while (this.Run)
             {           
