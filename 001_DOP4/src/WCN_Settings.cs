@@ -714,6 +714,14 @@ namespace DOP4
                 int intValue = 0;
                 ParameterValueSaveButton.Enabled = false;
 
+                // The settings word is read from the slot being edited, since another slot may
+                // have been read last.
+                string str;
+                if ( m_CurrentTag.ParamType >= 8 && m_CurrentTag.ParamType <= 11 && m_Device.ReadCommandValue( "NS", m_CurrentTag.SlotNumber + " 3", out str ) == 0 )
+                {
+                    m_CurrentSettingsValue = int.Parse( str.Substring( 9 ) );
+                }
+
                 // ParamType decides both the range check and how the value is encoded for the
                 // device. The Save button is disabled first, so a failed parse inside the catch
                 // still leaves no pending edit.

@@ -176,6 +176,11 @@ namespace DOP4.Tests
                         ((TextBox)Field<object>(settings, "FieldValueTextBox")).Text = "42";
                         Click(settings, "ParameterValueSaveButton_Click");
                         writtenAddress = slot0.Items[1].SubItems[1].Text;
+                        // Parity of slot 1 changes only its own bits of slot 1's word (448: half
+                        // duplex, Modbus RTU, use address), not of slot 2's, which was read last.
+                        ((ListView)Field<object>(settings, "Slot1ParametersListView")).Items[2].Selected = true;
+                        ((ComboBox)Field<object>(settings, "ValueComboBox")).SelectedIndex = 2;
+                        Click(settings, "ParameterValueSaveButton_Click");
                         settings.Close();
                     });
 
@@ -185,6 +190,8 @@ namespace DOP4.Tests
                     Assert.Equal("42", writtenAddress);
                     Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("NS", "0 2", out value));
                     Assert.Equal("42", value.Substring(9));
+                    Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("NS", "1 3", out value));
+                    Assert.Equal("451", value.Substring(9));
                 }
                 manager.RemoveDevice(device);
             }
