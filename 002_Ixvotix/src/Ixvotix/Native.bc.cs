@@ -494,8 +494,8 @@ namespace Ixvotix
             _m_Dispatcher=null;
           }
           /// <summary>
-          /// The field is not nulled here, so calling Dispose after ClearReff is fine, but calling
-          /// Dispose twice without ClearReff releases the same dispatcher again.
+          /// The field is nulled after release, so calling Dispose after ClearReff, or calling
+          /// Dispose twice, releases the dispatcher only once.
           /// </summary>
           protected virtual unsafe void Dispose(
             [MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -510,6 +510,7 @@ namespace Ixvotix
                 Module1.delete( (void*)dispatcher);
               }
               while( false );
+              _m_Dispatcher=null;
             }
           }
 
