@@ -75,6 +75,7 @@ namespace DOP4.Tests
             IntegerBuffer n = Integer(7, -8, 9);
 
             Assert.Equal(new[] { 3, 0, 1 }, (n % 4).ToArray());
+            Assert.Equal(new[] { 3, 2, 1 }, (10 % n).ToArray());
             Assert.Equal(new[] { 1, -2, 0 }, (n % Integer(3, 3, 3)).ToArray());
             Assert.Equal(new[] { 14, -32, 72 }, (n << Integer(1, 2, 3)).ToArray());
             Assert.Equal(new[] { 3, -2, 1 }, (n >> Integer(1, 2, 3)).ToArray());

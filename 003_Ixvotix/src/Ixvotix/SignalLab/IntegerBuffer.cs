@@ -84,10 +84,15 @@ namespace Ixvotix.SignalLab
         /// <summary>
         /// Each operator works on a copy of one operand, so neither input changes.
         /// </summary>
-        public static IntegerBuffer operator %(int lhs, IntegerBuffer rhs)
+        public static unsafe IntegerBuffer operator %(int lhs, IntegerBuffer rhs)
         {
             IntegerBuffer buffer1 = new IntegerBuffer(rhs);
-            buffer1.Mod(lhs);
+            int* values = (int*)buffer1.FDataPtr;
+            int count = (int)buffer1.GetSize();
+            for (int i = 0; i < count; i++)
+            {
+                values[i] = lhs % values[i];
+            }
             return buffer1;
         }
 
