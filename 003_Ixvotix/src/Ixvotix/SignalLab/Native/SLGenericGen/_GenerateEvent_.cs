@@ -77,6 +77,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericGen
 				{
 					Module1.bbs( AExisting );			
 					Module1.delete( AExisting );			
+					_m_Dispatcher = null;
 				}
 			}
         }
