@@ -77,6 +77,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericReal
 				{
 					Module1.bca( AExisting );			
 					Module1.delete( AExisting );			
+					_m_Dispatcher = null;
 				}
 			}
         }
