@@ -72,6 +72,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealGen
             if (disposing)
 			{
 				_CALLBACK_GenerateEvent_ *AExisting = _m_Dispatcher;
+				_m_Dispatcher = null;
 				if( AExisting != null )
 				{
 					Module1.bci( AExisting );			
