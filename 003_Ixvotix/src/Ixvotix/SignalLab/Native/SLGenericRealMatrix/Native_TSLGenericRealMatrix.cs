@@ -89,6 +89,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealMatrix
 					Module1.bcs(ptr);
 					Module1.delete((void*)ptr);
 				}
+				this._m_Dispatcher = (global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_*)null;
 			}
 		}
 
