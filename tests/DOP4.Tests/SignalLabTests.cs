@@ -45,6 +45,7 @@ namespace DOP4.Tests
             Assert.Equal(new double[] { 8, 12, 16 }, (a * b).ToArray());
             Assert.Equal(new double[] { 8, 3, 1 }, (b / a).ToArray());
             Assert.Equal(new double[] { 0.5, 1, 2 }, (a / 2).ToArray());
+            Assert.Equal(new double[] { 9, 8, 6 }, (10 - a).ToArray());
             Assert.Equal(new double[] { 1, 2, 4 }, a.ToArray());
             Assert.True(a * b == Real(8, 12, 16));
             Assert.True(b + a != a);

@@ -200,7 +200,8 @@ namespace Ixvotix.SignalLab
         public static RealBuffer operator -(double lhs, RealBuffer rhs)
         {
             RealBuffer buffer1 = new RealBuffer(rhs);
-            buffer1.Subtract(lhs);
+            buffer1.Multiply(-1.0);
+            buffer1.Add(lhs);
             return buffer1;
         }
 
