@@ -422,7 +422,6 @@ namespace Vcl.Native
             AccessAdapter o = Module1.VCL_GetPropertyEditorValueItem( EditorHandle, Index );
             string fresult = new string( (Char*)Module1.VCL_GetUnicodeCString( o ) );
             Module1.VCL_DestroyUnicodeString( o );
-            Module1.VCL_DestroyUnicodeString( o );
             return fresult;
         }
 
@@ -458,7 +457,6 @@ namespace Vcl.Native
                 return null;
             string fresult = new string( (Char*)Module1.VCL_GetUnicodeCString( o ) );
             Module1.VCL_DestroyUnicodeString( o );
-            Module1.VCL_DestroyUnicodeString( o );
             return fresult;
         }
 
@@ -469,7 +467,6 @@ namespace Vcl.Native
                 return null;
             string fresult = new string( (Char*)Module1.VCL_GetUnicodeCString( o ) );
             Module1.VCL_DestroyUnicodeString( o );
-            Module1.VCL_DestroyUnicodeString( o );
             return fresult;
         }
 
@@ -479,7 +476,6 @@ namespace Vcl.Native
             if( o == 0 )
                 return null;
             string fresult = new string( (Char*)Module1.VCL_GetUnicodeCString( o ) );
-            Module1.VCL_DestroyUnicodeString( o );
             Module1.VCL_DestroyUnicodeString( o );
             return fresult;
         }
