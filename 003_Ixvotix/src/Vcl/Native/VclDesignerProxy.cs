@@ -59,7 +59,9 @@ public partial class VclDesignerProxy : IDisposable
 	
 	public void DesignerNotify( DESIGN_NOTIFY Action, int Instance, string AString )
 	{
-		fNotify( this, new VclDesignerEventArgs( Action, Instance, AString ));
+		VclDesignerEvent handler = fNotify;
+		if( handler != null )
+			handler( this, new VclDesignerEventArgs( Action, Instance, AString ));
 	}
 }
 }
