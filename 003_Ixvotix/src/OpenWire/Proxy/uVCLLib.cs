@@ -363,6 +363,7 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 			destruct = call_byte_dtor;
 			Module1.btw(destruct);
 			Module1.delete((void*) destruct);
+			this._m_Dispatcher = null;
 			return;
 		  }
 		}
@@ -625,6 +626,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 			destruct = call_byte_dtor;
 			Module1.byw(destruct);
 			Module1.delete((void*) destruct);
+			this._m_Dispatcher = null;
 			return;
 		  }
 		}
@@ -700,6 +702,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 			destruct = call_byte_dtor;
 			Module1.bza(destruct);
 			Module1.delete((void*) destruct);
+			this._m_Dispatcher = null;
 			return;
 		  }
 		}
@@ -776,6 +779,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 			destruct = call_byte_dtor;
 			Module1.bzq(destruct);
 			Module1.delete((void*) destruct);
+			this._m_Dispatcher = null;
 			return;
 		  }
 		}
@@ -849,6 +853,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 			destruct = call_byte_dtor;
 			Module1.bzu(destruct);
 			Module1.delete((void*) destruct);
+			this._m_Dispatcher = null;
 			return;
 		  }
 		}

@@ -98,6 +98,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 					var p = d;
 					Module1.cak( p );
 					Module1.delete( p );
+					_m_Dispatcher = null;
 				}
 			}
 		}
@@ -163,6 +164,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 					var p = d;
 					Module1.cao( p );
 					Module1.delete( p );
+					_m_Dispatcher = null;
 				}
 			}
 		}
