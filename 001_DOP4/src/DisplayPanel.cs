@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -177,7 +178,7 @@ namespace DOP4
                 if (rc == DeviceResult.Ok && cmdResponseString != "ERR")
                 {
                     float fValue;
-                    if (float.TryParse(cmdResponseString, out fValue))
+                    if (float.TryParse(cmdResponseString, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
                     {
                         // The reading is reformatted to the device's decimal point count, for
                         // example 12.5 with 2 decimals becomes "12.50", then right-aligned in 8
