@@ -190,6 +190,8 @@ namespace DOP4
             // so number formats stay the same on every machine.
             SetCulture.SetCurrentCulture();
             Application.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            // .NET sets this thread's culture with Application.CurrentCulture; Mono does not.
+            Thread.CurrentThread.CurrentCulture = Application.CurrentCulture;
             m_ConfigurationInfo = new ConfigurationInfo();
             m_ConfigurationInfo.LoadRecentSelectedDevicesAtStartUp = false;
             m_ConfigurationInfo.toolTipsState = ToolTipsState.None;
