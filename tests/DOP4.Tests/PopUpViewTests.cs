@@ -292,7 +292,7 @@ namespace DOP4.Tests
             }
         }
 
-        // The tests below need ChannelHandler as the [Selector] issue makes it:
+        // The tests below need ChannelHandler as the Device Selector makes it:
         // ChannelHandler(MainForm, Device, int, TextBox, TextBox), streaming into its boxes.
 
         static ChannelHandler Channel(MainForm form, Device device, int channel)
