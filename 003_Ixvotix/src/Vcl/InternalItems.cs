@@ -34,20 +34,18 @@ namespace Vcl
 
 		public unsafe void RemoveNotify()
 		{
-			int num;
-			global::Vcl.Native.TItemReff* ptr;
-			global::Vcl.Native.TItemReff* ptr2 = this.m_VCLReff;
-			if (ptr2 != null)
+			int notifierId;
+			global::Vcl.Native.TItemReff* reff = this.m_VCLReff;
+			if (reff != null)
 			{
-				ptr = ptr2;
 				// The notifier id sits at byte offset 4 of the native TItemReff; zero means none
 				// is registered.
-				num = *(int*)((long)ptr + 4L);
-				if (num != 0)
+				notifierId = *(int*)((long)reff + 4L);
+				if (notifierId != 0)
 				{
 					// Zeroing the stored id after removal makes repeated calls do nothing.
-					Module1.VCL_RemoveComponentDeleteNotifier(num);
-					*(int*)((long)ptr + 4L) = 0;
+					Module1.VCL_RemoveComponentDeleteNotifier(notifierId);
+					*(int*)((long)reff + 4L) = 0;
 				}
 			}
 		}

@@ -314,15 +314,13 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 
 	  private unsafe void ReleaseDispatcher()
 	  {
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
 		  // The dispatcher's own teardown call runs before delete, because the reverse order would
 		  // work on freed memory.
-		  Module1.btw(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.btw(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 	  }
 
@@ -335,13 +333,11 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 		{
 		  Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.btw(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.btw(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 		// Nulling the field means a later ClearReff or ReleaseDispatcher finds nothing and skips
 		// the delete, instead of freeing the same pointer twice.
@@ -356,13 +352,11 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 	  {
 		if (disposing)
 		{
-		  _CALLBACK_EventHandler_* destruct;
-		  _CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		  if (call_byte_dtor != null)
+		  _CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		  if (dispatcher != null)
 		  {
-			destruct = call_byte_dtor;
-			Module1.btw(destruct);
-			Module1.delete((void*) destruct);
+			Module1.btw(dispatcher);
+			Module1.delete((void*) dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -584,13 +578,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 
 	  private unsafe void ReleaseDispatcher()
 	  {
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.byw(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.byw(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 	  }
 
@@ -604,13 +596,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		{
 		  Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.byw(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.byw(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -619,13 +609,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 	  {
 		if (disposing)
 		{
-		  _CALLBACK_EventHandler_* destruct;
-		  _CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		  if (call_byte_dtor != null)
+		  _CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		  if (dispatcher != null)
 		  {
-			destruct = call_byte_dtor;
-			Module1.byw(destruct);
-			Module1.delete((void*) destruct);
+			Module1.byw(dispatcher);
+			Module1.delete((void*) dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -660,13 +648,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 
 	  private unsafe void ReleaseDispatcher()
 	  {
-		_CALLBACK_StartNotify_* destruct;
-		_CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bza(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bza(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 	  }
 
@@ -680,13 +666,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		{
 		  Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_StartNotify_* destruct;
-		_CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bza(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bza(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -695,13 +679,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 	  {
 		if (disposing)
 		{
-		  _CALLBACK_StartNotify_* destruct;
-		  _CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		  if (call_byte_dtor != null)
+		  _CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		  if (dispatcher != null)
 		  {
-			destruct = call_byte_dtor;
-			Module1.bza(destruct);
-			Module1.delete((void*) destruct);
+			Module1.bza(dispatcher);
+			Module1.delete((void*) dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -738,13 +720,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 
 	  private unsafe void ReleaseDispatcher()
 	  {
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bzq(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bzq(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 	  }
 
@@ -757,13 +737,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		{
 		  Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_EventHandler_* destruct;
-		_CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bzq(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bzq(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -772,13 +750,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 	  {
 		if (disposing)
 		{
-		  _CALLBACK_EventHandler_* destruct;
-		  _CALLBACK_EventHandler_* call_byte_dtor = this._m_Dispatcher;
-		  if (call_byte_dtor != null)
+		  _CALLBACK_EventHandler_* dispatcher = this._m_Dispatcher;
+		  if (dispatcher != null)
 		  {
-			destruct = call_byte_dtor;
-			Module1.bzq(destruct);
-			Module1.delete((void*) destruct);
+			Module1.bzq(dispatcher);
+			Module1.delete((void*) dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -812,13 +788,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 
 	  private unsafe void ReleaseDispatcher()
 	  {
-		_CALLBACK_StartNotify_* destruct;
-		_CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bzu(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bzu(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 	  }
 
@@ -831,13 +805,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		{
 		  Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_StartNotify_* destruct;
-		_CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		if (call_byte_dtor != null)
+		_CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		if (dispatcher != null)
 		{
-		  destruct = call_byte_dtor;
-		  Module1.bzu(destruct);
-		  Module1.delete((void*) destruct);
+		  Module1.bzu(dispatcher);
+		  Module1.delete((void*) dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -846,13 +818,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 	  {
 		if (disposing)
 		{
-		  _CALLBACK_StartNotify_* destruct;
-		  _CALLBACK_StartNotify_* call_byte_dtor = this._m_Dispatcher;
-		  if (call_byte_dtor != null)
+		  _CALLBACK_StartNotify_* dispatcher = this._m_Dispatcher;
+		  if (dispatcher != null)
 		  {
-			destruct = call_byte_dtor;
-			Module1.bzu(destruct);
-			Module1.delete((void*) destruct);
+			Module1.bzu(dispatcher);
+			Module1.delete((void*) dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }

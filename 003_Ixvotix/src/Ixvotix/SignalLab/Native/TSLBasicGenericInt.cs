@@ -55,12 +55,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 
 		unsafe private void DestroyReff()
 		{
-			var d = _m_Dispatcher;
-			if( d != null )
+			var dispatcher = _m_Dispatcher;
+			if( dispatcher != null )
 			{
-				var p = d;
-				Module1.cak( p );
-				Module1.delete( p );
+				Module1.cak( dispatcher );
+				Module1.delete( dispatcher );
 			}
 		}
 
@@ -74,12 +73,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, 0, 0 );
 
-			var d = _m_Dispatcher;
-			if( d != null )
+			var dispatcher = _m_Dispatcher;
+			if( dispatcher != null )
 			{
-				var p = d;
-				Module1.cak( p );
-				Module1.delete( p );
+				Module1.cak( dispatcher );
+				Module1.delete( dispatcher );
 			}
 
 			_m_Dispatcher = null;
@@ -92,12 +90,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 		{
 			if( disposing )
 			{
-				var d = _m_Dispatcher;
-				if( d != null )
+				var dispatcher = _m_Dispatcher;
+				if( dispatcher != null )
 				{
-					var p = d;
-					Module1.cak( p );
-					Module1.delete( p );
+					Module1.cak( dispatcher );
+					Module1.delete( dispatcher );
 					_m_Dispatcher = null;
 				}
 			}
@@ -126,12 +123,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 
 		unsafe private void DestroyReff()
 		{
-			var d = _m_Dispatcher;
-			if( d != null )
+			var dispatcher = _m_Dispatcher;
+			if( dispatcher != null )
 			{
-				var p = d;
-				Module1.cao( p );
-				Module1.delete( p );
+				Module1.cao( dispatcher );
+				Module1.delete( dispatcher );
 			}
 		}
 
@@ -143,12 +139,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, 0, 0 );
 
-			var d = _m_Dispatcher;
-			if( d != null )
+			var dispatcher = _m_Dispatcher;
+			if( dispatcher != null )
 			{
-				var p = d;
-				Module1.cao( p );
-				Module1.delete( p );
+				Module1.cao( dispatcher );
+				Module1.delete( dispatcher );
 			}
 
 			_m_Dispatcher = null;
@@ -158,12 +153,11 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericInt
 		{
 			if( disposing )
 			{
-				var d = _m_Dispatcher;
-				if( d != null )
+				var dispatcher = _m_Dispatcher;
+				if( dispatcher != null )
 				{
-					var p = d;
-					Module1.cao( p );
-					Module1.delete( p );
+					Module1.cao( dispatcher );
+					Module1.delete( dispatcher );
 					_m_Dispatcher = null;
 				}
 			}

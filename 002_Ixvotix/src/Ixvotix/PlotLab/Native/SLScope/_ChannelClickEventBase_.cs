@@ -22,13 +22,13 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 
  	private unsafe void _m_Free_()
 	{
-	   	_CALLBACK_ChannelClickEvent_* lPtr;
+	   	_CALLBACK_ChannelClickEvent_* dispatcher;
 		  {
-		   	_CALLBACK_ChannelClickEvent_* tmp_cs_1 = (lPtr = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 	}
@@ -40,14 +40,14 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 		{
 			Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_ChannelClickEvent_* lPtr_;
+		_CALLBACK_ChannelClickEvent_* dispatcher;
 		  {
-		   	_CALLBACK_ChannelClickEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
 				// _o___free_ runs before delete, while the pointer still refers to live memory.
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 		// Nulling makes a later ClearReff or Dispose skip the free.
@@ -58,13 +58,13 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 	{
 	   	if (aDispose)
 		  {
-		   	_CALLBACK_ChannelClickEvent_* lPtr_;
+		   	_CALLBACK_ChannelClickEvent_* dispatcher;
 			  {
-			   	_CALLBACK_ChannelClickEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-			   	if (tmp_cs_1 != null)
+			   	dispatcher = _m_Dispatcher;
+			   	if (dispatcher != null)
 				{
-					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 				}
 			}
 			_m_Dispatcher = null;

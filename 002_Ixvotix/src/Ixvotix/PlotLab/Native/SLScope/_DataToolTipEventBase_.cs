@@ -21,13 +21,13 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 
  	private unsafe void _m_Free_()
 	{
-	   	_CALLBACK_DataToolTipEvent_* lPtr;
+	   	_CALLBACK_DataToolTipEvent_* dispatcher;
 		  {
-		   	_CALLBACK_DataToolTipEvent_* tmp_cs_1 = (lPtr = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 	}
@@ -39,14 +39,14 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 		{
 			Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_DataToolTipEvent_* lPtr_;
+		_CALLBACK_DataToolTipEvent_* dispatcher;
 		  {
-		   	_CALLBACK_DataToolTipEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
 				// Free before delete, in the same order as the other cleanup paths.
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 		_m_Dispatcher = null;
@@ -56,13 +56,13 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 	{
 	   	if (aDispose)
 		  {
-		   	_CALLBACK_DataToolTipEvent_* lPtr_;
+		   	_CALLBACK_DataToolTipEvent_* dispatcher;
 			  {
-			   	_CALLBACK_DataToolTipEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-			   	if (tmp_cs_1 != null)
+			   	dispatcher = _m_Dispatcher;
+			   	if (dispatcher != null)
 				{
-					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 				}
 			}
 			// Null after freeing so a Dispose following ClearReff finds nothing left to free.

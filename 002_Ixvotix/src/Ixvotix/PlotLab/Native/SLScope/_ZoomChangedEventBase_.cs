@@ -22,13 +22,13 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 
  	private unsafe void _m_Free_()
 	{
-	   	_CALLBACK_ZoomChangedEvent_* lPtr;
+	   	_CALLBACK_ZoomChangedEvent_* dispatcher;
 		  {
-		   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 	}
@@ -41,13 +41,13 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 		{
 			Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, 0, 0);
 		}
-		_CALLBACK_ZoomChangedEvent_* lPtr_;
+		_CALLBACK_ZoomChangedEvent_* dispatcher;
 		  {
-		   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-		   	if (tmp_cs_1 != null)
+		   	dispatcher = _m_Dispatcher;
+		   	if (dispatcher != null)
 			{
-				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 			}
 		}
 		// Reset so repeated clearing frees the dispatcher once.
@@ -58,13 +58,13 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 	{
 	   	if (aDispose)
 		  {
-		   	_CALLBACK_ZoomChangedEvent_* lPtr_;
+		   	_CALLBACK_ZoomChangedEvent_* dispatcher;
 			  {
-			   	_CALLBACK_ZoomChangedEvent_* tmp_cs_1 = (lPtr_ = _m_Dispatcher);
-			   	if (tmp_cs_1 != null)
+			   	dispatcher = _m_Dispatcher;
+			   	if (dispatcher != null)
 				{
-					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(lPtr_);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)lPtr_);
+					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
 				}
 			}
 			// Same reset as in ClearReff, so Dispose after ClearReff frees nothing twice.

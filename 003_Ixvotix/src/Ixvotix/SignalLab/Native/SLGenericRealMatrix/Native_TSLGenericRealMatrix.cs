@@ -63,7 +63,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealMatrix
 				Module1.bcs(ptr);
 				Module1.delete((void*)ptr);
 			}
-			this._m_Dispatcher = (global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_*)null;
+			this._m_Dispatcher = null;
 		}
 
 		public void CheckReff(int aHandle, string aEventName, ProcessRealMatrixNotify aDelegate)
@@ -81,15 +81,13 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealMatrix
 		{
 			if (disposing)
 			{
-				global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_* ptr;
-				global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_* ptr2 = this._m_Dispatcher;
-				if (ptr2 != null)
+				global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_* dispatcher = this._m_Dispatcher;
+				if (dispatcher != null)
 				{
-					ptr = ptr2;
-					Module1.bcs(ptr);
-					Module1.delete((void*)ptr);
+					Module1.bcs(dispatcher);
+					Module1.delete((void*)dispatcher);
 				}
-				this._m_Dispatcher = (global::Ixvotix.SignalLab.Native.SLGenericRealMatrix._CALLBACK_ProcessDataEvent_*)null;
+				this._m_Dispatcher = null;
 			}
 		}
 
