@@ -86,42 +86,42 @@ namespace Ixvotix.SignalLab
         /// </summary>
         public static unsafe IntegerBuffer operator %(int lhs, IntegerBuffer rhs)
         {
-            IntegerBuffer buffer1 = new IntegerBuffer(rhs);
-            int* values = (int*)buffer1.FDataPtr;
-            int count = (int)buffer1.GetSize();
+            IntegerBuffer result = new IntegerBuffer(rhs);
+            int* values = (int*)result.FDataPtr;
+            int count = (int)result.GetSize();
             for (int i = 0; i < count; i++)
             {
                 values[i] = lhs % values[i];
             }
-            return buffer1;
+            return result;
         }
 
         public static IntegerBuffer operator %(IntegerBuffer lhs, int rhs)
         {
-            IntegerBuffer buffer1 = new IntegerBuffer(lhs);
-            buffer1.Mod(rhs);
-            return buffer1;
+            IntegerBuffer result = new IntegerBuffer(lhs);
+            result.Mod(rhs);
+            return result;
         }
 
         public static IntegerBuffer operator %(IntegerBuffer lhs, IntegerBuffer rhs)
         {
-            IntegerBuffer buffer1 = new IntegerBuffer(lhs);
-            buffer1.Mod(rhs);
-            return buffer1;
+            IntegerBuffer result = new IntegerBuffer(lhs);
+            result.Mod(rhs);
+            return result;
         }
 
         public static IntegerBuffer operator <<(IntegerBuffer lhs, IntegerBuffer rhs)
         {
-            IntegerBuffer buffer1 = new IntegerBuffer(lhs);
-            buffer1.LShift(rhs);
-            return buffer1;
+            IntegerBuffer result = new IntegerBuffer(lhs);
+            result.LShift(rhs);
+            return result;
         }
 
         public static IntegerBuffer operator >>(IntegerBuffer lhs, IntegerBuffer rhs)
         {
-            IntegerBuffer buffer1 = new IntegerBuffer(lhs);
-            buffer1.RShift(rhs);
-            return buffer1;
+            IntegerBuffer result = new IntegerBuffer(lhs);
+            result.RShift(rhs);
+            return result;
         }
 
         /// <summary>

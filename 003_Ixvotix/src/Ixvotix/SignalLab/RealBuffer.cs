@@ -178,80 +178,80 @@ namespace Ixvotix.SignalLab
         /// </summary>
         public static RealBuffer operator +(double lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(rhs);
-            buffer1.Add(lhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(rhs);
+            result.Add(lhs);
+            return result;
         }
 
         public static RealBuffer operator +(RealBuffer lhs, double rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Add(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Add(rhs);
+            return result;
         }
 
         public static RealBuffer operator +(RealBuffer lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Add(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Add(rhs);
+            return result;
         }
 
         public static RealBuffer operator -(double lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(rhs);
-            buffer1.Multiply(-1.0);
-            buffer1.Add(lhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(rhs);
+            result.Multiply(-1.0);
+            result.Add(lhs);
+            return result;
         }
 
         public static RealBuffer operator -(RealBuffer lhs, double rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Subtract(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Subtract(rhs);
+            return result;
         }
 
         public static RealBuffer operator -(RealBuffer lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Subtract(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Subtract(rhs);
+            return result;
         }
 
         public static RealBuffer operator *(double lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(rhs);
-            buffer1.Multiply(lhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(rhs);
+            result.Multiply(lhs);
+            return result;
         }
 
         public static RealBuffer operator *(RealBuffer lhs, double rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Multiply(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Multiply(rhs);
+            return result;
         }
 
         public static RealBuffer operator *(RealBuffer lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Multiply(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Multiply(rhs);
+            return result;
         }
 
         public static RealBuffer operator /(RealBuffer lhs, double rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Divide(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Divide(rhs);
+            return result;
         }
 
         public static RealBuffer operator /(RealBuffer lhs, RealBuffer rhs)
         {
-            RealBuffer buffer1 = new RealBuffer(lhs);
-            buffer1.Divide(rhs);
-            return buffer1;
+            RealBuffer result = new RealBuffer(lhs);
+            result.Divide(rhs);
+            return result;
         }
 
         /// <summary>
