@@ -66,10 +66,10 @@ namespace DOP4
         {
             try
             {
-                int num = int.Parse(this.ItemsValueTextBox.Text);
+                int items = int.Parse(this.ItemsValueTextBox.Text);
                 // Accepted counts run from 1 to 9,999,999. Zero is excluded because the count is
                 // later used as a divisor.
-                if ((num < 1) || (num > 0x98967f))
+                if ((items < 1) || (items > 9999999))
                 {
                     MsgBox.Show("Items value out of range!");
                     this.GetItemsValueButton.Enabled = false;
@@ -124,10 +124,10 @@ namespace DOP4
             try
             {
                 string str;
-                DeviceResult device = this.m_Device.ReadCommandValue("GS", out str);
+                DeviceResult result = this.m_Device.ReadCommandValue("GS", out str);
                 // Both checks are needed, since the device can report SUCCESS while the reply text
                 // is "ERR".
-                if ((device == DeviceResult.Ok) && (str != "ERR"))
+                if ((result == DeviceResult.Ok) && (str != "ERR"))
                 {
                     // The reply must be an integer string. Anything else throws and is reported by
                     // the catch below, leaving the previous empty reading in place.
@@ -154,22 +154,22 @@ namespace DOP4
             try
             {
                 string str;
-                DeviceResult device = this.m_Device.ReadCommandValue("GS", out str);
-                if ((device == DeviceResult.Ok) && (str != "ERR"))
+                DeviceResult result = this.m_Device.ReadCommandValue("GS", out str);
+                if ((result == DeviceResult.Ok) && (str != "ERR"))
                 {
-                    int num = int.Parse(str);
+                    int sample = int.Parse(str);
                     // The subtraction uses the empty reading from the zero step, which must run
                     // first for the difference to mean anything.
-                    double num2 = num - this.m_EmptySampleValue;
+                    double loadedDifference = sample - this.m_EmptySampleValue;
                     // A difference of 7 raw units or less is treated as an unloaded scale and
                     // rejected, so a tiny difference never becomes the per-item value.
-                    if (num2 > 7.0)
+                    if (loadedDifference > 7.0)
                     {
                         // The per-item reading is (loaded reading - empty reading) / item count.
                         // For example, an empty reading of 120 and a loaded reading of 5120 with
                         // 100 items gives 50 per item. The count is at least 1 here because the
                         // earlier steps gate this button.
-                        this.m_OneLoadedItemSampleValue = num2 / ((double) this.m_LoadedNumberOfItemsValue);
+                        this.m_OneLoadedItemSampleValue = loadedDifference / this.m_LoadedNumberOfItemsValue;
                         this.InstructionsTextBox.Text = "Items calibration done.\r\nSelect the 'Exit' button to save results and exit.";
                         this.CalibrateNumberOfItemsDoneCheckBox.Checked = true;
                         this.CalibrateNumberOfItemsButton.Enabled = false;

@@ -45,14 +45,12 @@ namespace DOP4
 		}
 		private bool ValidateText(string value)
 		{
-			bool result = true;
 			try
 			{
 				// An empty string fails to parse but is returned as valid without a message, so
 				// the caller must still handle parsing it.
 				int.Parse(value);
-				result = true;
-				return result;
+				return true;
 			}
 			catch
 			{
@@ -60,35 +58,31 @@ namespace DOP4
 				// shows no error.
 				if (value != "")
 				{
-					result = false;
 					MsgBox.Show("Illegal command value");
+					return false;
 				}
 			}
-			return result;
+			return true;
 		}
 		private bool CheckValidRange(int value)
 		{
-			bool result;
 			try
 			{
 				// If MinValue or MaxValue is not an integer, the catch below returns false with no
 				// message, so OK never closes the dialog.
-				int num = int.Parse(this.m_CommandInfo.MinValue);
-				int num2 = int.Parse(this.m_CommandInfo.MaxValue);
-				if (value < num || value > num2)
+				int minValue = int.Parse(this.m_CommandInfo.MinValue);
+				int maxValue = int.Parse(this.m_CommandInfo.MaxValue);
+				if (value < minValue || value > maxValue)
 				{
 					MsgBox.Show("Command value is out of range!\r\nValid range is " + this.m_CommandInfo.MinValue + " to " + this.m_CommandInfo.MaxValue);
-					result = false;
-					return result;
+					return false;
 				}
-				result = true;
-				return result;
+				return true;
 			}
 			catch
 			{
 			}
-			result = false;
-			return result;
+			return false;
 		}
 		public string GetCommandValue()
 		{

@@ -47,13 +47,13 @@ namespace Ixvotix.SignalLab
         {
             unsafe
             {
-                Byte* ptr2 = (Byte*)FDataPtr;
+                Byte* data = (Byte*)FDataPtr;
                 UInt32 Size = GetSize();
                 for( UInt32 i = 0; i < Size; i += sizeof( Byte ) )
                 {
-                    if( *ptr2 != value )
+                    if( *data != value )
                         return false;
-                    ptr2++;
+                    data++;
                 }
             }
             return true;
