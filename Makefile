@@ -2,7 +2,7 @@
 # their own with only loopback up, so nothing leaves this machine.
 SHELL := /bin/bash
 CONFIG ?= Debug
-BIN := 001_DOP4/bin/$(CONFIG)/net48
+BIN := DOP4/bin/$(CONFIG)/net48
 TESTS := tests/DOP4.Tests/bin/$(CONFIG)/net48/DOP4.Tests.dll
 STANDIN := stubs/DeviceStandIn/bin/$(CONFIG)/net48/DeviceStandIn.exe
 XUNIT = $$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
