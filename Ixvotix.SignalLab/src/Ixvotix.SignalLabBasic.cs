@@ -44,7 +44,7 @@ internal partial class Module1
 		byw(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -61,7 +61,7 @@ internal partial class Module1
 		bza(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -209,7 +209,7 @@ internal partial class Module1
 		bzq(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -229,7 +229,7 @@ internal partial class Module1
 		bzu(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -364,7 +364,7 @@ internal partial class Module1
 		cak(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -384,7 +384,7 @@ internal partial class Module1
 		cao(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -519,7 +519,7 @@ internal partial class Module1
 		cbe(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -539,7 +539,7 @@ internal partial class Module1
 		cbi(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}
@@ -673,7 +673,7 @@ internal partial class Module1
 		cby(callback);
 		if ( ((int) flags & 1) != 0 )
 		{
-			Module1.delete((void*) callback);
+			Module1.delete(callback);
 		}
 		return ((void*) callback);
 	}

@@ -85,7 +85,7 @@ internal partial class Module1 {
                     *(int*)prev = (int)node;
                     *(int*)((nint)node + 4) = (int)prev;
                     // Only the node itself is freed; the item it pointed to stays owned elsewhere.
-                    delete((void*)removed);
+                    delete(removed);
                     *(int*)((nint)list + 4) = *(int*)((nint)list + 4) + -1;
                 } else {
                     node = (std.gr._Node*)*(int*)node;
@@ -156,7 +156,7 @@ internal partial class Module1 {
                     node = (std.gz._Node*)*(int*)node;
                     *(int*)prev = (int)node;
                     *(int*)((nint)node + 4) = (int)prev;
-                    delete((void*)removed);
+                    delete(removed);
                     *(int*)((nint)list + 4) = *(int*)((nint)list + 4) + -1;
                 } else {
                     node = (std.gz._Node*)*(int*)node;
@@ -328,7 +328,7 @@ internal partial class Module1 {
     /// a time.
     /// </summary>
     internal static unsafe void FormItemNodeDeallocate(std.gs* allocator, std.gr._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void CursorItemListFreeHead(std.gt* list) {
@@ -353,7 +353,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void CursorItemNodeDeallocate(std.gv* allocator, std.gu._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.gw* IntListBegin(std.gg* list, std.gw* result) {
@@ -375,7 +375,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void IntNodeDeallocate(std.gy* allocator, std.gz._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.gd* FormItemIteratorInit(std.gd* iterator, std.gr._Node* _Pnode, std.gq* _Plist) {
@@ -671,7 +671,7 @@ internal partial class Module1 {
         // Unregistering comes before the delete because reading the id from freed memory would be
         // invalid.
         if ((flags & 1u) != 0u) {
-            delete((void*)synchronizer);
+            delete(synchronizer);
         }
         return (void*)synchronizer;
     }
@@ -679,7 +679,7 @@ internal partial class Module1 {
     internal static unsafe void* DispatcherSynchronizerDelete(OpenWire.Native.TNatDispatcherSynchronizer* synchronizer, uint flags) {
         VCL_RemoveDispatcherNotifier(*(int*)synchronizer);
         if ((flags & 1u) != 0u) {
-            delete((void*)synchronizer);
+            delete(synchronizer);
         }
         return (void*)synchronizer;
     }

@@ -464,7 +464,7 @@ namespace Ixvotix
             _CALLBACK_CustomAxisLabelEvent_* dispatcher;
             if( (dispatcher = _m_Dispatcher)!=null ) do {
               Module1.bie( dispatcher);
-              Module1.delete( (void*)dispatcher);
+              Module1.delete( dispatcher);
             }
             while( false );
           }
@@ -486,7 +486,7 @@ namespace Ixvotix
             _CALLBACK_CustomAxisLabelEvent_* dispatcher;
             if( (dispatcher = _m_Dispatcher)!=null ) do {
               Module1.bie( dispatcher);
-              Module1.delete( (void*)dispatcher);
+              Module1.delete( dispatcher);
             }
             while( false );
             // Nulling the field makes a later Dispose skip the release, so the dispatcher is not
@@ -507,7 +507,7 @@ namespace Ixvotix
               _CALLBACK_CustomAxisLabelEvent_* dispatcher;
               if( (dispatcher = _m_Dispatcher)!=null ) do {
                 Module1.bie( dispatcher);
-                Module1.delete( (void*)dispatcher);
+                Module1.delete( dispatcher);
               }
               while( false );
               _m_Dispatcher=null;

@@ -14,7 +14,7 @@ namespace Vcl
 			if (ptr != null)
 			{
 				Module1.DestroyCollectionSynchronizer(ptr);
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 			}
 			this.m_Synchronizer = null;
 		}
@@ -28,7 +28,7 @@ namespace Vcl
 			if (ptr != null)
 			{
 				Module1.DestroyItemReff(ptr);
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 			}
 			this.m_VCLReff = null;
 		}

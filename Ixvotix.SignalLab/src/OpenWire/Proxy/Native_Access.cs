@@ -92,7 +92,7 @@ namespace OpenWire.Proxy
 			{
 				// The iterator is native memory owned by this object and freed only on explicit
 				// Dispose.
-				Module1.delete((void*)this.Iter);
+				Module1.delete(this.Iter);
 			}
 		}
 

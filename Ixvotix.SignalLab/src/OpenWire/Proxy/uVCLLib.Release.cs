@@ -14,7 +14,7 @@ namespace OpenWire.Proxy {
 		if (ptr != null)
 		{
 		  Module1.DestroyPinListSynchronizer(ptr);
-		  Module1.delete((void*) ptr);
+		  Module1.delete(ptr);
 		}
 		this.m_Synchronizer = null;
 	  }

@@ -320,7 +320,7 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 		  // The dispatcher's own teardown call runs before delete, because the reverse order would
 		  // work on freed memory.
 		  Module1.btw(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 	  }
 
@@ -337,7 +337,7 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 		if (dispatcher != null)
 		{
 		  Module1.btw(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 		// Nulling the field means a later ClearReff or ReleaseDispatcher finds nothing and skips
 		// the delete, instead of freeing the same pointer twice.
@@ -356,7 +356,7 @@ namespace Ixvotix.SignalLab.Native.LPControl {
 		  if (dispatcher != null)
 		  {
 			Module1.btw(dispatcher);
-			Module1.delete((void*) dispatcher);
+			Module1.delete(dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -582,7 +582,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		if (dispatcher != null)
 		{
 		  Module1.byw(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 	  }
 
@@ -600,7 +600,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		if (dispatcher != null)
 		{
 		  Module1.byw(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -613,7 +613,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		  if (dispatcher != null)
 		  {
 			Module1.byw(dispatcher);
-			Module1.delete((void*) dispatcher);
+			Module1.delete(dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -652,7 +652,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		if (dispatcher != null)
 		{
 		  Module1.bza(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 	  }
 
@@ -670,7 +670,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		if (dispatcher != null)
 		{
 		  Module1.bza(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -683,7 +683,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericComplex {
 		  if (dispatcher != null)
 		  {
 			Module1.bza(dispatcher);
-			Module1.delete((void*) dispatcher);
+			Module1.delete(dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -724,7 +724,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		if (dispatcher != null)
 		{
 		  Module1.bzq(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 	  }
 
@@ -741,7 +741,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		if (dispatcher != null)
 		{
 		  Module1.bzq(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -754,7 +754,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		  if (dispatcher != null)
 		  {
 			Module1.bzq(dispatcher);
-			Module1.delete((void*) dispatcher);
+			Module1.delete(dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }
@@ -792,7 +792,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		if (dispatcher != null)
 		{
 		  Module1.bzu(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 	  }
 
@@ -809,7 +809,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		if (dispatcher != null)
 		{
 		  Module1.bzu(dispatcher);
-		  Module1.delete((void*) dispatcher);
+		  Module1.delete(dispatcher);
 		}
 		this._m_Dispatcher = null;
 	  }
@@ -822,7 +822,7 @@ namespace Ixvotix.SignalLab.Native.SLBasicGenericFilter {
 		  if (dispatcher != null)
 		  {
 			Module1.bzu(dispatcher);
-			Module1.delete((void*) dispatcher);
+			Module1.delete(dispatcher);
 			this._m_Dispatcher = null;
 			return;
 		  }

@@ -25,7 +25,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_EventHandler_* aCallback = _m_Dispatcher;
                 Module1.DestroyEventHandlerCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -43,7 +43,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_EventHandler_* aCallback = _m_Dispatcher;
                 Module1.DestroyEventHandlerCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             // Nulled even when nothing was held, which leaves the object ready for a fresh
             // registration.
@@ -63,7 +63,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyEventHandlerCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -97,7 +97,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_MouseEventHandler_* aCallback = _m_Dispatcher;
                 Module1.DestroyMouseEventHandlerCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -114,7 +114,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_MouseEventHandler_* aCallback = _m_Dispatcher;
                 Module1.DestroyMouseEventHandlerCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -130,7 +130,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyMouseEventHandlerCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -164,7 +164,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_MarkerClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyMarkerClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_MarkerClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyMarkerClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -199,7 +199,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyMarkerClickEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -233,7 +233,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ScopeMarkerDraggedEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyScopeMarkerDraggedEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -250,7 +250,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ScopeMarkerDraggedEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyScopeMarkerDraggedEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -268,7 +268,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyScopeMarkerDraggedEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -302,7 +302,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ToolBarButtonClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyToolBarButtonClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -319,7 +319,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ToolBarButtonClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyToolBarButtonClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -337,7 +337,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyToolBarButtonClickEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -371,7 +371,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_PositionChangeEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyPositionChangeEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -388,7 +388,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_PositionChangeEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyPositionChangeEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -406,7 +406,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyPositionChangeEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -440,7 +440,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_SampleDrawEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroySampleDrawEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -457,7 +457,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_SampleDrawEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroySampleDrawEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -475,7 +475,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroySampleDrawEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -510,7 +510,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ChannelDrawEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyChannelDrawEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -527,7 +527,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ChannelDrawEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyChannelDrawEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -545,7 +545,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyChannelDrawEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -636,7 +636,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ChartItemClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyChartItemClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -653,7 +653,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_ChartItemClickEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyChartItemClickEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -671,7 +671,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyChartItemClickEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -705,7 +705,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_CustomStepEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyCustomStepEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -722,7 +722,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_CustomStepEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyCustomStepEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -740,7 +740,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyCustomStepEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }
@@ -774,7 +774,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_CustomAxisLabelEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyCustomAxisLabelEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
         }
 
@@ -791,7 +791,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
             {
                 _CALLBACK_CustomAxisLabelEvent_* aCallback = _m_Dispatcher;
                 Module1.DestroyCustomAxisLabelEventCallback(aCallback);
-                Module1.delete((void*)aCallback);
+                Module1.delete(aCallback);
             }
             _m_Dispatcher = null;
         }
@@ -809,7 +809,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
                 if(aCallback != null)
                 {
                     Module1.DestroyCustomAxisLabelEventCallback(aCallback);
-                    Module1.delete((void*)aCallback);
+                    Module1.delete(aCallback);
                     _m_Dispatcher = null;
                 }
             }

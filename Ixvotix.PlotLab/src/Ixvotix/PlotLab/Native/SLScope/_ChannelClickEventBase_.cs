@@ -28,7 +28,7 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 		   	if (dispatcher != null)
 			{
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 	}
@@ -47,7 +47,7 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 			{
 				// _o___free_ runs before delete, while the pointer still refers to live memory.
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 		// Nulling makes a later ClearReff or Dispose skip the free.
@@ -64,7 +64,7 @@ public abstract class _ChannelClickEventBase_ : IDisposable
 			   	if (dispatcher != null)
 				{
 					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 				}
 			}
 			_m_Dispatcher = null;

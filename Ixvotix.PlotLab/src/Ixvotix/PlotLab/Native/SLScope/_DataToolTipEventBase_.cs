@@ -27,7 +27,7 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 		   	if (dispatcher != null)
 			{
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 	}
@@ -46,7 +46,7 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 			{
 				// Free before delete, in the same order as the other cleanup paths.
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 		_m_Dispatcher = null;
@@ -62,7 +62,7 @@ public abstract class _DataToolTipEventBase_ : IDisposable
 			   	if (dispatcher != null)
 				{
 					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 				}
 			}
 			// Null after freeing so a Dispose following ClearReff finds nothing left to free.

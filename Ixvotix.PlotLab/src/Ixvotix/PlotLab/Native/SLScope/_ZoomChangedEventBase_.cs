@@ -28,7 +28,7 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 		   	if (dispatcher != null)
 			{
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 	}
@@ -47,7 +47,7 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 		   	if (dispatcher != null)
 			{
 				Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-				Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+				Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 			}
 		}
 		// Reset so repeated clearing frees the dispatcher once.
@@ -64,7 +64,7 @@ public abstract class _ZoomChangedEventBase_ : IDisposable
 			   	if (dispatcher != null)
 				{
 					Ixvotix.PlotLab.Native.SLScope.Module1._o___free_(dispatcher);
-					Ixvotix.PlotLab.Native.SLScope.Module1.delete((void*)dispatcher);
+					Ixvotix.PlotLab.Native.SLScope.Module1.delete(dispatcher);
 				}
 			}
 			// Same reset as in ClearReff, so Dispose after ClearReff frees nothing twice.

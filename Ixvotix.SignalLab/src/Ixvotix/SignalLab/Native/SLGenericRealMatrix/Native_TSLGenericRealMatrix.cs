@@ -61,7 +61,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealMatrix
 			if (ptr != null)
 			{
 				Module1.bcs(ptr);
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 			}
 			this._m_Dispatcher = null;
 		}
@@ -85,7 +85,7 @@ namespace Ixvotix.SignalLab.Native.SLGenericRealMatrix
 				if (dispatcher != null)
 				{
 					Module1.bcs(dispatcher);
-					Module1.delete((void*)dispatcher);
+					Module1.delete(dispatcher);
 				}
 				this._m_Dispatcher = null;
 			}
