@@ -12,20 +12,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int ResolveFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         // Zero is the "not found" signal throughout this file. Any non-zero handle ends the search
         // at once, so earlier steps shadow later ones for the same name.
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
         // Reached only when the first lookup gave zero.
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = LookupCustomColorDisplayViewFunction(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return LookupCustomColorDisplayViewFunction(function_name);
     }
     /// <summary>
     /// Records the native-to-managed class name pair and hands back the same pointer untouched.
@@ -96,17 +92,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindCustomLegendGroupFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLCustomLegendItem.TLPCompRegisterClass__* RegisterCustomLegendItem(Ixvotix.PlotLab.Native.Call.TSLCustomLegendItem.TLPCompRegisterClass__* r)
     {
@@ -225,17 +217,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindScopeLegendViewFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = ResolveFunction(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return ResolveFunction(function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLDisplayTitleLabel.TLPCompRegisterClass__* RegisterDisplayTitleLabel(Ixvotix.PlotLab.Native.Call.TSLDisplayTitleLabel.TLPCompRegisterClass__* r)
     {
@@ -253,17 +241,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindDisplayTitleLabelFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = bpj(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return bpj(function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLDisplayTitle.TLPCompRegisterClass__* RegisterDisplayTitle(Ixvotix.PlotLab.Native.Call.TSLDisplayTitle.TLPCompRegisterClass__* r)
     {
@@ -405,17 +389,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindTrackingOptionalAxisFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = ResolveFunction(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return ResolveFunction(function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLDisplayToolBarButton.TLPCompRegisterClass__* RegisterDisplayToolBarButton(Ixvotix.PlotLab.Native.Call.TSLDisplayToolBarButton.TLPCompRegisterClass__* r)
     {
@@ -490,17 +470,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindAxisToolBarFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLDisplayAxis.TLPCompRegisterClass__* RegisterDisplayAxis(Ixvotix.PlotLab.Native.Call.TSLDisplayAxis.TLPCompRegisterClass__* r)
     {
@@ -619,17 +595,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindAxisValueFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLMaxAxisValue.TLPCompRegisterClass__* RegisterMaxAxisValue(Ixvotix.PlotLab.Native.Call.TSLMaxAxisValue.TLPCompRegisterClass__* r)
     {
@@ -671,17 +643,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindBasicDisplayYAxisFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = FindTrackingOptionalAxisFunction(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return FindTrackingOptionalAxisFunction(function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLDisplayYAxis.TLPCompRegisterClass__* RegisterDisplayYAxis(Ixvotix.PlotLab.Native.Call.TSLDisplayYAxis.TLPCompRegisterClass__* r)
     {
@@ -817,17 +785,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindDisplayToolBarFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLBasicScopeYAxis.TLPCompRegisterClass__* RegisterBasicScopeYAxis(Ixvotix.PlotLab.Native.Call.TSLBasicScopeYAxis.TLPCompRegisterClass__* r)
     {
@@ -846,17 +810,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FindBasicScopeYAxisFunction(SByte* function_name)
     {
-        int VCL_Temp_Result;
         int Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
         if ( Result != 0 )
         	return Result;
-        VCL_Temp_Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
-        int VCL_Temp_Result_1;
-        if ( VCL_Temp_Result != 0 )
-        	VCL_Temp_Result_1 = VCL_Temp_Result;
-        else
-        	VCL_Temp_Result_1 = FindBasicDisplayYAxisFunction(function_name);
-        return VCL_Temp_Result_1;
+        Result = Vcl.Native.Access.VCL_GetFunction(ajd(), function_name);
+        if ( Result != 0 )
+        	return Result;
+        return FindBasicDisplayYAxisFunction(function_name);
     }
     internal static unsafe Ixvotix.PlotLab.Native.Call.TSLAdditionalScopeYAxis.TLPCompRegisterClass__* RegisterAdditionalScopeYAxis(Ixvotix.PlotLab.Native.Call.TSLAdditionalScopeYAxis.TLPCompRegisterClass__* r)
     {
