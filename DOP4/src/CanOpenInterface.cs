@@ -214,6 +214,11 @@ namespace DOP4
 
         public DeviceResult TestPort(byte address, byte subAddress) // network ID
         {
+            return TestPort(address, subAddress, m_ReceivedDataTimeOut);
+        }
+
+        public DeviceResult TestPort(byte address, byte subAddress, int timeOut) // network ID
+        {
             lock (WriteCommandLock)
             {
                 try
@@ -234,45 +239,6 @@ namespace DOP4
                         TPCANMsg testResult;
                         // Only DeviceResult.Ok counts as a device present. The content of the
                         // answer is not checked.
-                        if (WriteCanCommand(64, 8960, 11, address, subAddress, 0, out testResult, m_ReceivedDataTimeOut) == DeviceResult.Ok)
-                        { // ID-command executed do not check the value returned, data is not used, should be null but OK at end of routine
-                            return DeviceResult.Ok;
-                        }
-                        else
-                        {
-                            return DeviceResult.NoDevice;
-                        }
-                    }
-                    else
-                    {
-                        return DeviceResult.PortNotOpened;
-                    }
-                }
-                catch
-                {
-                    MsgBox.Show("Error: InitPort");
-                    return DeviceResult.PortInitError;
-                }
-            }
-        }
-
-        public DeviceResult TestPort(byte address, byte subAddress, int timeOut) // network ID
-        {
-            lock (WriteCommandLock)
-            {
-                try
-                {
-                    if (m_CANOpened)
-                    { // Stop NMT state and wait for read thread as result is returned only in SDO
-                        m_CAN_PDOR_DataPollTimerContinue = false;
-                        if (m_CAN_PDOR_DataPollTimer != null)
-                        {
-                            m_CAN_PDOR_DataPollTimer.Stop();
-                        }
-                        SendNMTStop(address);
-                        m_NMTStartedList[address] = false;
-
-                        TPCANMsg testResult;
                         if (WriteCanCommand(64, 8960, 11, address, subAddress, 0, out testResult, timeOut) == DeviceResult.Ok)
                         { // ID-command executed do not check the value returned, data is not used, should be null but OK at end of routine
                             return DeviceResult.Ok;
