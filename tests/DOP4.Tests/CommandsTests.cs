@@ -13,7 +13,7 @@ namespace DOP4.Tests
     {
         static ListViewItem Item(CommandSelector selector, string command)
         {
-            return ((ListView)Field<object>(selector, "CommandsListView")).Items.Cast<ListViewItem>().Single(i => i.Text == command);
+            return Field<ListView>(selector, "CommandsListView").Items.Cast<ListViewItem>().Single(i => i.Text == command);
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace DOP4.Tests
                     List<string> messages = Drive(() => Click(selector, "EditButton_Click"), edit =>
                     {
                         Assert.IsType<EditCommandValue>(edit);
-                        ((TextBox)Field<object>(edit, "CommandValueTextBox")).Text = "7";
-                        ((Button)Field<object>(edit, "OkButton")).PerformClick();
+                        Field<TextBox>(edit, "CommandValueTextBox").Text = "7";
+                        Field<Button>(edit, "OkButton").PerformClick();
                     });
 
                     string value;
@@ -135,8 +135,8 @@ namespace DOP4.Tests
                     bool stillOpen = false;
                     List<string> messages = Drive(() => Click(selector, "EditButton_Click"), edit =>
                     {
-                        ((TextBox)Field<object>(edit, "CommandValueTextBox")).Text = "12";
-                        ((Button)Field<object>(edit, "OkButton")).PerformClick();
+                        Field<TextBox>(edit, "CommandValueTextBox").Text = "12";
+                        Field<Button>(edit, "OkButton").PerformClick();
                         stillOpen = edit.Visible;
                         edit.Close();
                     });
@@ -170,16 +170,16 @@ namespace DOP4.Tests
                     string readAddress = null, writtenAddress = null;
                     List<string> messages = Drive(() => Click(selector, "EditButton_Click"), settings =>
                     {
-                        ListView slot0 = (ListView)Field<object>(settings, "Slot0ParametersListView");
+                        ListView slot0 = Field<ListView>(settings, "Slot0ParametersListView");
                         readAddress = slot0.Items[1].SubItems[1].Text;
                         slot0.Items[1].Selected = true;
-                        ((TextBox)Field<object>(settings, "FieldValueTextBox")).Text = "42";
+                        Field<TextBox>(settings, "FieldValueTextBox").Text = "42";
                         Click(settings, "ParameterValueSaveButton_Click");
                         writtenAddress = slot0.Items[1].SubItems[1].Text;
                         // Parity of slot 1 changes only its own bits of slot 1's word (448: half
                         // duplex, Modbus RTU, use address), not of slot 2's, which was read last.
-                        ((ListView)Field<object>(settings, "Slot1ParametersListView")).Items[2].Selected = true;
-                        ((ComboBox)Field<object>(settings, "ValueComboBox")).SelectedIndex = 2;
+                        Field<ListView>(settings, "Slot1ParametersListView").Items[2].Selected = true;
+                        Field<ComboBox>(settings, "ValueComboBox").SelectedIndex = 2;
                         Click(settings, "ParameterValueSaveButton_Click");
                         settings.Close();
                     });
