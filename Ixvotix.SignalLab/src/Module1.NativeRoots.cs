@@ -55,7 +55,7 @@ internal partial class Module1 {
     /// list is empty.
     /// </summary>
     internal static unsafe std.gd* FormItemListBegin(std.gc* list, std.gd* result) {
-        *(int*)result = *(int*)list;
+        *(int*)result = *(int*)*(int*)list;
         return result;
     }
 
@@ -127,7 +127,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.gf* CursorItemListBegin(std.ge* list, std.gf* result) {
-        *(int*)result = *(int*)list;
+        *(int*)result = *(int*)*(int*)list;
         return result;
     }
 
@@ -357,7 +357,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.gw* IntListBegin(std.gg* list, std.gw* result) {
-        *(int*)result = *(int*)list;
+        *(int*)result = *(int*)*(int*)list;
         return result;
     }
 
