@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DOP4.Tests
@@ -46,7 +47,19 @@ namespace DOP4.Tests
                 {
                     Assert.True(weights.Count >= 4);
                     Assert.Subset(new HashSet<float> { 100, 200, 300, 400 }, new HashSet<float>(weights));
+                    weights.Clear();
                 }
+
+                // Closed and opened again, the link streams again.
+                IDeviceInterface link = device.GetDeviceInterface();
+                Assert.Equal(DeviceResult.Ok, link.ClosePort());
+                Assert.Equal(DeviceResult.Ok, link.OpenPort());
+                Assert.Equal(DeviceResult.Ok, link.StartAutoSend("SN", 0, 0, device.GetSamplesPrSecond()));
+                for (int i = 0; i < 50 && weights.Count < 4; i++)
+                    Thread.Sleep(100);
+                device.StopAuto();
+                lock (weights)
+                    Assert.NotEmpty(weights);
                 Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
             }
         }
@@ -75,7 +88,7 @@ namespace DOP4.Tests
         }
 
         [Fact]
-        public void UnreachablePortAndErrReplyGiveTheirResults()
+        public void UnreachablePortErrReplyAndClosedLinkGiveTheirResults()
         {
             using (StandIn standIn = new StandIn())
             using (MainForm form = new MainForm())
@@ -88,6 +101,19 @@ namespace DOP4.Tests
                 device = Create(manager, LanBus(standIn.TcpPort));
                 Assert.Equal(DeviceResult.WriteBadCmdERR, device.WriteCommandValue("CZ", "1"));
                 Assert.Equal(DeviceResult.CommandNotFound, device.WriteCommandValue("XX", "1"));
+
+                // The module closes the link: its receive thread reports the loss and ends.
+                Thread receiveThread = Members.Field<Thread>(device.GetDeviceInterface(), "LanBusRxThread");
+                standIn.Dispose();
+                List<string> messages = MessageBoxes.Close(() =>
+                {
+                    for (int i = 0; i < 50 && receiveThread.IsAlive; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                });
+                Assert.Contains(messages, m => m.StartsWith("Ethernet error!"));
                 Assert.Equal(DeviceResult.DeviceRemoved, manager.RemoveDevice(device));
             }
         }
